@@ -1,0 +1,47 @@
+using GenTool_CsDataServerDomAsr;
+using GenTool_CsDataServerDomAsr.Iface;
+using GenTool_CsDataServerDomAsr4;
+using Vector.VelroNo.EcuExConverter.DataServer.Model;
+using Asr4 = GenTool_CsDataServerDomAsr4.Iface;
+
+namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
+{
+    /// <summary>
+    /// Decendant of <see cref="CommunicationControllerVisitor"/>.
+    /// Automatically generated.
+    /// </summary>
+    abstract internal class LinCommunicationControllerVisitor
+      : CommunicationControllerVisitor
+    {
+
+
+        #region C'tors and D'tors
+        
+        /// <summary>
+        /// Initializes a new instance of the <see cref="LinCommunicationControllerVisitor" /> class.
+        /// </summary>
+        /// <param name="importCheck">The import check.</param>
+        /// <param name="owner">The owner.</param>
+        /// <param name="element">The passed element.</param>
+        protected LinCommunicationControllerVisitor(ImportCheck importCheck, IARObject owner, ICommunicationController element)
+        : base(importCheck, owner, element)
+        {
+        }
+        
+        #endregion
+              
+         
+        /// <summary>
+        /// Visits an object of type "LinCommunicationController"
+        /// </summary>
+
+        protected void VisitLinCommunicationController(Asr4.ILinCommunicationController obj)
+        {
+          VisitCommunicationController(obj);
+          
+         }
+         
+         
+         
+     }
+}
