@@ -1,7 +1,6 @@
 using System;
 using GenTool_CsDataServerDomAsr.Iface;
 using GenTool_CsDataServerDomAsr.Model;
-using Vector.VelroNo.PA.EcuExtractConverter.Utility;
 
 namespace Vector.VelroNo.EcuExConverter.DataServer.Model
 {

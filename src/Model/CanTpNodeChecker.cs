@@ -1,6 +1,5 @@
 using GenTool_CsDataServerDomAsr.Iface;
 using GenTool_CsDataServerDomAsr.Model;
-using Vector.VelroNo.PA.EcuExtractConverter.Utility;
 
 namespace Vector.VelroNo.EcuExConverter.DataServer.Model
 {

@@ -2,6 +2,9 @@ using System.Text;
 using GenTool_CsDataServerDomAsr.Iface;
 using GenTool_CsDataServerDomAsr4.Iface;
 using Vector.VelroNo.PA.EEC.ErrorHandling;
+using ISystemSignal = GenTool_CsDataServerDomAsr.Iface.ISystemSignal;
+using IARObject = GenTool_CsDataServerDomAsr4.Iface.IARObject;
+using IDataConstr = GenTool_CsDataServerDomAsr4.Iface.IDataConstr;
 
 namespace Vector.VelroNo.EcuExConverter.DataServer.Model
 {

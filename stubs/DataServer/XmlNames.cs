@@ -206,6 +206,10 @@ namespace GenTool_CsDataServerBase.Impl
                 {
                     member.Kind = XmlKind.List;
                     member.Tag = Tag(baseName) + "S";
+                    if (IsValue(member.ItemType))
+                    {
+                        member.ItemTag = Tag(baseName);
+                    }
                 }
 
                 if (elementName != null)
@@ -221,7 +225,7 @@ namespace GenTool_CsDataServerBase.Impl
             }
             else
             {
-                member.Kind = (propertyType.IsInterface || (propertyType.IsClass && propertyType != typeof(string) && !typeof(AsrInt).IsAssignableFrom(propertyType))) ? XmlKind.Object : XmlKind.Value;
+                member.Kind = IsValue(propertyType) ? XmlKind.Value : XmlKind.Object;
                 member.Tag = Tag(name);
             }
 
@@ -231,6 +235,12 @@ namespace GenTool_CsDataServerBase.Impl
             }
 
             return member;
+        }
+
+        /// <summary>True for a type held as text: string, AsrInt, numbers, bool and enums.</summary>
+        public static bool IsValue(Type type)
+        {
+            return !type.IsInterface && !(type.IsClass && type != typeof(string) && !typeof(AsrInt).IsAssignableFrom(type));
         }
 
         /// <summary>The model objects an object holds: its object members and the items of its lists.</summary>
@@ -243,7 +253,7 @@ namespace GenTool_CsDataServerBase.Impl
                 {
                     yield return value;
                 }
-                else if (member.Kind == XmlKind.List)
+                else if (member.Kind == XmlKind.List && member.ItemTag == null)
                 {
                     foreach (object item in (IEnumerable)value)
                     {

@@ -4,7 +4,6 @@ using Vector.VelroNo.EcuExConverter.DataServer.Model;
 using GenTool_CsDataServerDomAsr.Iface;
 using GenTool_CsDataServerBase;
 
-using DSCF = GenTool_CsDataServerBase.DataServerCoreFunctions;
 using System.Globalization;
 
 namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass

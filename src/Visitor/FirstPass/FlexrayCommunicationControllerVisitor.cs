@@ -2,7 +2,6 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
 {
     using GenTool_CsDataServerDomAsr.Iface;
     using Vector.VelroNo.EcuExConverter.DataServer.Model;
-    using Vector.VelroNo.PA.EcuExtractConverter.ErrorHandling;
 
     /// <summary>
     /// Class to handle flexray communication controller.

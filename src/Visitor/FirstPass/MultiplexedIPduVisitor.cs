@@ -2,9 +2,7 @@ using System.Text;
 using GenTool_CsDataServerDomAsr.Iface;
 using R3Sys = GenTool_CsDataServerDomAsr.Iface;
 using R4Sys = GenTool_CsDataServerDomAsr4.Iface;
-using Vector.VelroNo.EcuExConverter.DataServer.Error;
 using Vector.VelroNo.EcuExConverter.DataServer.Model;
-using Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass.Multiplexion;
 using Vector.VelroNo.PA.EEC.ErrorHandling;
 
 namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
@@ -48,21 +46,21 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                 {
                     // R4 least-significant-byte-first maps to R3 Little,
                     // most-significant-byte-first to Big.
-                    case R4Sys.ByteOrderEnum.eMOSTLSB_FIRST:
+                    case R4Sys.ByteOrderEnum.eMostSignificantByteLast:
                         {
-                            MultiplexedIPdu3.SelectorFieldByteOrder = R3Sys.ByteOrderEnum.Little;
+                            MultiplexedIPdu3.SelectorFieldByteOrder = R3Sys.ByteOrderEnum.eLittle;
                             MultiplexedIPdu3.SelectorFieldByteOrderSpecified = true;
                             break;
                         }
-                    case R4Sys.ByteOrderEnum.eMOSTMSB_FIRST:
+                    case R4Sys.ByteOrderEnum.eMostSignificantByteFirst:
                         {
-                            MultiplexedIPdu3.SelectorFieldByteOrder = R3Sys.ByteOrderEnum.Big;
+                            MultiplexedIPdu3.SelectorFieldByteOrder = R3Sys.ByteOrderEnum.eBig;
                             MultiplexedIPdu3.SelectorFieldByteOrderSpecified = true;
                             break;
                         }
                     // Opaque has no R3 counterpart, so the byte order stays unspecified and a
                     // value reduction error is logged against the source object.
-                    case R4Sys.ByteOrderEnum.eMOSTOPAQUE:
+                    case R4Sys.ByteOrderEnum.eOpaque:
                         {
                             StringBuilder details = new StringBuilder();
                             details.Append("The value ByteOrderEnum.eOpaque is not supported by AUTOSAR R3.2.1");

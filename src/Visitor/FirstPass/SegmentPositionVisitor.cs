@@ -1,6 +1,5 @@
 using System.Text;
 using GenTool_CsDataServerDomAsr.Iface;
-using Vector.VelroNo.EcuExConverter.DataServer.Error;
 using Vector.VelroNo.EcuExConverter.DataServer.Model;
 using R4Sys = GenTool_CsDataServerDomAsr4.Iface;
 using Vector.VelroNo.PA.EEC.ErrorHandling;
@@ -35,19 +34,19 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                 // error is logged, while length and position are still copied.
                 switch (obj.SegmentByteOrder)
                 {
-                    case R4Sys.ByteOrderEnum.eMOSTLSB_FIRST:
+                    case R4Sys.ByteOrderEnum.eMostSignificantByteLast:
                         {
-                            SegmentPosition3.SegmentByteOrder = ByteOrderEnum.Little;
+                            SegmentPosition3.SegmentByteOrder = ByteOrderEnum.eLittle;
                             SegmentPosition3.SegmentByteOrderSpecified = true;
                             break;
                         }
-                    case R4Sys.ByteOrderEnum.eMOSTMSB_FIRST:
+                    case R4Sys.ByteOrderEnum.eMostSignificantByteFirst:
                         {
-                            SegmentPosition3.SegmentByteOrder = ByteOrderEnum.Big;
+                            SegmentPosition3.SegmentByteOrder = ByteOrderEnum.eBig;
                             SegmentPosition3.SegmentByteOrderSpecified = true;
                             break;
                         }
-                    case R4Sys.ByteOrderEnum.eMOSTOPAQUE:
+                    case R4Sys.ByteOrderEnum.eOpaque:
                         {
                             StringBuilder details = new StringBuilder();
                             details.Append("The value ByteOrderEnum.eOpaque is not supported by AUTOSAR R3.2.1");

@@ -1,7 +1,5 @@
 using GenTool_CsDataServerDomAsr.Iface;
-using Vector.VelroNo.EcuExConverter.DataServer.Error;
 using Vector.VelroNo.EcuExConverter.DataServer.Model;
-using Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass.TransmissionModeDecl;
 using R3Sys = GenTool_CsDataServerDomAsr.Iface;
 using R4Sys = GenTool_CsDataServerDomAsr4.Iface;
 using Vector.VelroNo.PA.EEC.ErrorHandling;

@@ -1,5 +1,4 @@
 using GenTool_CsDataServerDomAsr.Iface;
-using Vector.VelroNo.EcuExConverter.DataServer.Error;
 using Vector.VelroNo.EcuExConverter.DataServer.Model;
 using R4Sys = GenTool_CsDataServerDomAsr4.Iface;
 

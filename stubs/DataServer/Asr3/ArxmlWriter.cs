@@ -73,9 +73,18 @@ namespace GenTool_CsDataServerDomAsr.Model
                         var items = new List<XElement>();
                         foreach (object item in (IEnumerable)value)
                         {
-                            items.Add(member.Kind == XmlKind.RefList
-                                ? WriteRef(ns, (IARRef)item, member.ItemTag)
-                                : WriteObject(ns, item, member.Flat ? member.ItemTag : XmlNames.ClassTag(item.GetType())));
+                            if (member.Kind == XmlKind.RefList)
+                            {
+                                items.Add(WriteRef(ns, (IARRef)item, member.ItemTag));
+                            }
+                            else if (XmlNames.IsValue(member.ItemType))
+                            {
+                                items.Add(new XElement(ns + member.ItemTag, XmlNames.Format(item)));
+                            }
+                            else
+                            {
+                                items.Add(WriteObject(ns, item, member.Flat ? member.ItemTag : XmlNames.ClassTag(item.GetType())));
+                            }
                         }
 
                         items.RemoveAll(item => item == null);

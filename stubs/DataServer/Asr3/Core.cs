@@ -99,7 +99,7 @@ namespace GenTool_CsDataServerDomAsr.Iface
     {
     }
 
-    public interface IARPackage : IIdentifiable
+    public partial interface IARPackage : IIdentifiable
     {
         DsList<IARPackage> SubPackageList { get; }
 
@@ -270,7 +270,7 @@ namespace GenTool_CsDataServerDomAsr.Model
     {
     }
 
-    public class VARPackage : VIdentifiable, IARPackage
+    public partial class VARPackage : VIdentifiable, IARPackage
     {
         public DsList<IARPackage> SubPackageList { get; } = new DsList<IARPackage>();
 

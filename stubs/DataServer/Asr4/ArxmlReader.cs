@@ -156,6 +156,16 @@ namespace GenTool_CsDataServerDomAsr4.Model
                         break;
                     case XmlKind.List:
                         var list = (IList)member.Property.GetValue(obj);
+                        if (XmlNames.IsValue(member.ItemType))
+                        {
+                            foreach (XElement item in child.Elements())
+                            {
+                                AddValue(list, member.ItemType, item, obj);
+                            }
+
+                            break;
+                        }
+
                         foreach (XElement item in member.Flat ? new[] { child } : child.Elements())
                         {
                             Type itemType = member.Flat ? XmlNames.ConcreteClass(member.ItemType, s_modelNamespace) : ClassOf(item, member.ItemType);
@@ -200,32 +210,39 @@ namespace GenTool_CsDataServerDomAsr4.Model
 
         private void SetValue(XmlMember member, object obj, string text, XElement element)
         {
-            Type type = member.Property.PropertyType;
-            bool parsed;
-            object value = null;
-            if (typeof(AsrInt).IsAssignableFrom(type))
+            object current = member.Property.GetValue(obj);
+            if (Parse(member.Property.PropertyType, text, element, obj, ref current))
             {
-                parsed = AsrInt.TryParse(text, (AsrInt)member.Property.GetValue(obj));
-            }
-            else
-            {
-                parsed = XmlNames.TryParse(type, text, out value);
-            }
+                if (member.Property.CanWrite)
+                {
+                    member.Property.SetValue(obj, current);
+                }
 
+                member.Specified?.SetValue(obj, true);
+            }
+        }
+
+        private void AddValue(IList list, Type type, XElement element, object owner)
+        {
+            object value = typeof(AsrInt).IsAssignableFrom(type) ? new AsrInt() : null;
+            if (Parse(type, element.Value, element, owner, ref value))
+            {
+                list.Add(value);
+            }
+        }
+
+        /// <summary>Parses a value into the AsrInt given, or a new value; raises an error where the text does not fit.</summary>
+        private bool Parse(Type type, string text, XElement element, object owner, ref object value)
+        {
+            bool parsed = (value is AsrInt number) ? AsrInt.TryParse(text, number) : XmlNames.TryParse(type, text, out value);
             if (!parsed)
             {
                 m_domain.Raise(MessageType.Error, string.Format(
                     "The value '{0}' of {1} in {2} cannot be read as {3}",
-                    text.Trim(), element.Name.LocalName, PathOf(obj as IARObject), type.Name));
-                return;
+                    text.Trim(), element.Name.LocalName, PathOf(owner as IARObject), type.Name));
             }
 
-            if (value != null)
-            {
-                member.Property.SetValue(obj, value);
-            }
-
-            member.Specified?.SetValue(obj, true);
+            return parsed;
         }
 
         private static void Set(XmlMember member, object obj, object value)
