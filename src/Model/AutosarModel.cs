@@ -74,6 +74,10 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         /// List of Can TP Addressses.
         /// </summary>
         private Dictionary<string, Asr4.ICanTpAddress> m_canTpAddresses;
+        /// <summary>
+        /// The system signals that already got a data type, by path.
+        /// </summary>
+        private Dictionary<string, int> m_dataTypeCache;
 
         #endregion
 
@@ -93,6 +97,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
             m_linSlaves = new Dictionary<string, IEcuInstance>();
             m_canTpAddresses = new Dictionary<string, Asr4.ICanTpAddress>();
             m_systemSignalToISignal = new Dictionary<ISystemSignal, List<Asr4.IISignal>>();
+            m_dataTypeCache = new Dictionary<string, int>();
         }
         #endregion
 
@@ -255,6 +260,17 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         }
 
         /// <summary>
+        /// Gets the paths of the system signals that already got a data type in this conversion
+        /// </summary>
+        internal Dictionary<string, int> DataTypeCache
+        {
+            get
+            {
+                return m_dataTypeCache;
+            }
+        }
+
+        /// <summary>
         /// Gets a collection of physical channel elements collected in model analysis
         /// </summary>
         public Dictionary<string, IPhysicalChannel> PhysicalChannels
@@ -331,9 +347,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         /// <param name="ecu">The ECU to add (needs to be a confirmed slave).</param>
         public void AddLinSlave(IEcuInstance ecu)
         {
-            // ECUs are keyed by their path, so two distinct instances with the same path cannot
-            // both be registered and the second Add throws.
-            m_linSlaves.Add(ecu.AsrPath, ecu);
+            // ECUs are keyed by their path; an ECU with several LIN slave controllers is
+            // registered once.
+            m_linSlaves[ecu.AsrPath] = ecu;
         }
 
         /// <summary>

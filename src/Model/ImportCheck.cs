@@ -91,11 +91,13 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
             FirstPassCheckerRegistry.Add(typeof(VCommunicationConnector), typeof(CommunicationConnectorChecker));
             FirstPassCheckerRegistry.Add(typeof(VDynamicPartAlternative), typeof(DynamicPartAlternativeChecker));
             FirstPassCheckerRegistry.Add(typeof(VEcuInstance), typeof(EcuInstanceChecker));
+            FirstPassCheckerRegistry.Add(typeof(VEndToEndProtectionISignalIPdu), typeof(EndToEndProtectionISignalIPduChecker));
             FirstPassCheckerRegistry.Add(typeof(VFlexrayFifoConfiguration), typeof(FlexrayFifoConfigurationChecker));
             FirstPassCheckerRegistry.Add(typeof(VFrameMapping), typeof(FrameMappingChecker));
             FirstPassCheckerRegistry.Add(typeof(VFrameTriggering), typeof(FrameTriggeringChecker));
             FirstPassCheckerRegistry.Add(typeof(VGateway), typeof(GatewayChecker));
             FirstPassCheckerRegistry.Add(typeof(VIPduGroup), typeof(ISignalIPduGroupChecker));
+            FirstPassCheckerRegistry.Add(typeof(VIPduMapping), typeof(IPduMappingChecker));
             FirstPassCheckerRegistry.Add(typeof(VIPduTriggering), typeof(IPduTriggeringChecker));
             FirstPassCheckerRegistry.Add(typeof(VISignal), typeof(ISignalChecker));
             FirstPassCheckerRegistry.Add(typeof(VISignalToIPduMapping), typeof(ISignalToIPduMappingChecker));
@@ -107,6 +109,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
             FirstPassCheckerRegistry.Add(typeof(VStaticPart), typeof(StaticPartChecker));
             FirstPassCheckerRegistry.Add(typeof(VSubstitutionFrame), typeof(LinSubstitutionFrameChecker));
             FirstPassCheckerRegistry.Add(typeof(VSystemSignalGroup), typeof(SystemSignalGroupChecker));
+            FirstPassCheckerRegistry.Add(typeof(VTargetIPduRef), typeof(TargetIPduRefChecker));
             FirstPassCheckerRegistry.Add(typeof(VTransmissionModeCondition), typeof(TransmissionModeConditionChecker));
             FirstPassCheckerRegistry.Add(typeof(VPdurIPduGroup), typeof(PdurIPduGroupChecker));
 
@@ -117,6 +120,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
             SecondPassCheckerRegistry.Add(typeof(VCanTpNode), typeof(CanTpNodeChecker));
             SecondPassCheckerRegistry.Add(typeof(VCanTpConnectionChannel), typeof(CanTpConnectionChannelChecker));
             SecondPassCheckerRegistry.Add(typeof(VLinTpChannel), typeof(LinTpChannelChecker));
+            SecondPassCheckerRegistry.Add(typeof(VLinTpNode), typeof(LinTpNodeChecker));
             SecondPassCheckerRegistry.Add(typeof(VSystem), typeof(SystemChecker));
         }
         #endregion

@@ -25,17 +25,6 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
     internal sealed class SystemSignalPatcher
     {
         /// <summary>
-        /// Contains a cache of already created Datatypes which doesn't have to be recreated
-        /// </summary>
-        private static Dictionary<string, int> m_dataTypeCache = new Dictionary<string,int>();
-
-        private static Dictionary<string, int> DataTypeCache
-        {
-            get { return m_dataTypeCache; }
-            set { m_dataTypeCache = value; }
-        }
-
-        /// <summary>
         /// Pass one checks that every referencing ISignal reports the same length and that this
         /// length matches the size of its directly defined base type. Pass two derives the data
         /// type from the base type and copies the length onto the SystemSignal.
@@ -143,27 +132,28 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
                                     DataTypeUtility.AnalyzeBaseTypeDefinition(baseType, model, systemSignal3, null);
                                 }
 
-                                // Patch SystemSignal with length retrieved from sig at network level
-                                if (referencedISignal.LengthSpecified)
-                                {
-                                    // If the SystemSignal already has a length, it is only ever
-                                    // raised, never lowered.
-                                    if (!systemSignal3.LengthSpecified)
-                                    {
-                                        systemSignal3.LengthSpecified = true;
-                                        systemSignal3.Length.UnsignedValue = referencedISignal.Length.UnsignedValue;
-                                    }
-                                    else if (referencedISignal.Length.UnsignedValue >
-                                             systemSignal3.Length.UnsignedValue)
-                                    {
-                                        systemSignal3.Length.UnsignedValue =
-                                            referencedISignal.Length.UnsignedValue;
-                                    }
-                                }
                                 // Only the first conditional variant that has a base type is used.
                                 break;
                             }
                         }
+                    }
+                }
+
+                // Patch SystemSignal with length retrieved from sig at network level
+                if (referencedISignal.LengthSpecified)
+                {
+                    // If the SystemSignal already has a length, it is only ever
+                    // raised, never lowered.
+                    if (!systemSignal3.LengthSpecified)
+                    {
+                        systemSignal3.LengthSpecified = true;
+                        systemSignal3.Length.UnsignedValue = referencedISignal.Length.UnsignedValue;
+                    }
+                    else if (referencedISignal.Length.UnsignedValue >
+                             systemSignal3.Length.UnsignedValue)
+                    {
+                        systemSignal3.Length.UnsignedValue =
+                            referencedISignal.Length.UnsignedValue;
                     }
                 }
                 break;
@@ -174,16 +164,16 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         {
             var name = new StringBuilder();
             name.AppendFormat("{0}_Type", systemSignal3.ShortName);
-            // If a type of any kind already exists under this name, nothing is created and the
-            // signal's DataType is left untouched.
-            if (DataTypeCache.ContainsKey(name.ToString()))
+            // If the signal already got a type of any kind in this conversion, nothing is created
+            // and the signal's DataType is left untouched.
+            if (model.DataTypeCache.ContainsKey(systemSignal3.AsrPath))
             {
                 return;
             }
             
-            // The name is registered before the element is created, so a failure after this point
-            // still blocks later attempts for the same name.
-            DataTypeCache.Add(name.ToString(), 1);
+            // The signal is registered before the element is created, so a failure after this
+            // point still blocks later attempts for the same signal.
+            model.DataTypeCache.Add(systemSignal3.AsrPath, 1);
             var package = model.GetPackageOfElement(systemSignal3);
             
             var intType = package.AddNewElementAsBooleanType();
@@ -197,12 +187,12 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         {
             var name = new StringBuilder();
             name.AppendFormat("{0}_Type", systemSignal3.ShortName);
-            if (m_dataTypeCache.ContainsKey(name.ToString()))
+            if (model.DataTypeCache.ContainsKey(systemSignal3.AsrPath))
             {
                 return;
             }
 
-            DataTypeCache.Add(name.ToString(), 1);
+            model.DataTypeCache.Add(systemSignal3.AsrPath, 1);
             var package = model.GetPackageOfElement(systemSignal3);
 
             var stringType = package.AddNewElementAsStringType();
@@ -220,19 +210,19 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         }
 
         /// <summary>
-        /// Returns null when the name is already cached. Callers treat null as a signal to stop and
-        /// set no limits.
+        /// Returns null when the signal already got a type. Callers treat null as a signal to stop
+        /// and set no limits.
         /// </summary>
         private static IIntegerType CreateIntegerType(AutosarModel model, ISystemSignal systemSignal3)
         {
             var name = new StringBuilder();
             name.AppendFormat("{0}_Type", systemSignal3.ShortName);
-            if (m_dataTypeCache.ContainsKey(name.ToString()))
+            if (model.DataTypeCache.ContainsKey(systemSignal3.AsrPath))
             {
                 return null;
             }
 
-            DataTypeCache.Add(name.ToString(), 1);
+            model.DataTypeCache.Add(systemSignal3.AsrPath, 1);
             var package = model.GetPackageOfElement(systemSignal3);
 
             var intType = package.AddNewElementAsIntegerType();
@@ -360,12 +350,12 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         {
             var name = new StringBuilder();
             name.AppendFormat("{0}_Type", systemSignal3.ShortName);
-            if (m_dataTypeCache.ContainsKey(name.ToString()))
+            if (model.DataTypeCache.ContainsKey(systemSignal3.AsrPath))
             {
                 return null;
             }
 
-            DataTypeCache.Add(name.ToString(), 1);
+            model.DataTypeCache.Add(systemSignal3.AsrPath, 1);
 
             var package = model.GetPackageOfElement(systemSignal3);
             var realType = package.AddNewElementAsRealType();
@@ -441,11 +431,12 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
                     var lowerLimit = compuScale.LowerLimit;
                     if (lowerLimit.IntervalTypeSpecified)
                     {
-                        // INFINITE limits, and values that do not parse as double, are ignored.
+                        // INFINITE limits, and values that do not parse as double with the invariant
+                        // culture, are ignored.
                         if (!lowerLimit.IntervalType.Equals(IntervalTypeEnum4.INFINITE))
                         {
                             double value;
-                            if (Double.TryParse(lowerLimit.Value, out value))
+                            if (Double.TryParse(lowerLimit.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
                             {
                                 if (value < min)
                                 {
@@ -464,7 +455,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
                         if (!upperLimit.IntervalType.Equals(IntervalTypeEnum4.INFINITE))
                         {
                             double value;
-                            if (Double.TryParse(upperLimit.Value, out value))
+                            if (Double.TryParse(upperLimit.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
                             {
                                 if (value > max)
                                 {
@@ -546,22 +537,18 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
             long max = Int64.MinValue;
             if (!compuMethod4.CompuInternalToPhysSpecified)
             {
+                SetLimitsSignedInteger(intType, length);
                 return;
             }
 
             var compu = compuMethod4.CompuInternalToPhys;
             if (!compu.CompuContentSpecified)
             {
-                SetLimitsUnsignedInteger(intType, length);
+                SetLimitsSignedInteger(intType, length);
                 return;
             }
             var compuScales = compu.CompuContent as ICompuScales;
             if (compuScales == null)
-            {
-                SetLimitsUnsignedInteger(intType, length);
-                return;
-            }
-            if (min > max)
             {
                 SetLimitsSignedInteger(intType, length);
                 return;
@@ -609,9 +596,11 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
                 }
             }
 
-            // No usable scale limit was found, so the integer type is left without limits.
+            // No usable scale limit was found, so the bounds fall back to those derived from the
+            // bit length.
             if (min > max)
             {
+                SetLimitsSignedInteger(intType, length);
                 return;
             }
 

@@ -64,9 +64,10 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
             this.VisitARObject(obj);
             if (obj.ISignalGroupSpecified)
             {
-                // The signal group is registered with the IISignal type, and the AUTOSAR 4 object
-                // is passed as extra context, unlike the PDU reference below.
-                this.ImportCheck.AddReference(obj.ISignalGroup.Value, typeof(IISignal), this.EndToEndProtectionISignalIPdu3, obj);
+                // The signal group is registered with the IISignal type under the path of its
+                // group signal ("<group>_gs") in the older model, and the AUTOSAR 4 object is
+                // passed as extra context, unlike the PDU reference below.
+                this.ImportCheck.AddReference(obj.ISignalGroup.Value + NamingUtility.GroupSignalSuffix, typeof(IISignal), this.EndToEndProtectionISignalIPdu3, obj);
             }
 
             if (obj.ISignalIPduSpecified)

@@ -33,6 +33,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
             {
                 // The wake-up channel is assigned only when the source specifies it; otherwise the
                 // target keeps whatever value it already had.
+                FlexrayCommunicationConnector3.WakeUpChannelSpecified = true;
                 FlexrayCommunicationConnector3.WakeUpChannel = obj.WakeUpChannel;
             }
         } //end VisitFlexrayCommunicationConnector 

@@ -180,6 +180,12 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                     this.FlexrayCommunicationController3.FallBackInternal = flexrayCommunicationControllerConditional.FallBackInternal;
                 }
 
+                // Each FIFO configuration gets a new target FIFO, filled by its own visitor.
+                foreach (GenTool_CsDataServerDomAsr4.Iface.IFlexrayFifoConfiguration flexrayFifo in flexrayCommunicationControllerConditional.FlexrayFifoList)
+                {
+                    flexrayFifo.Accept(new FlexrayFifoConfigurationVisitor(this.ImportCheck, this.FlexrayCommunicationController3, this.FlexrayCommunicationController3.AddNewFlexrayFifo()));
+                }
+
                 if (flexrayCommunicationControllerConditional.KeySlotIDSpecified)
                 {
                     this.FlexrayCommunicationController3.KeySlotIDSpecified = true;

@@ -72,18 +72,17 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
             // SignalMappingList: Optional, container
             foreach (GenTool_CsDataServerDomAsr4.Iface.IISignalMapping newImp in obj.SignalMappingList)
             {
-                // This is break, not continue: the first mapping without a source or target stops
-                // processing for this and all later signal mappings.
+                // A mapping without a source or target is skipped.
                 if (!newImp.SourceSignalSpecified || !newImp.TargetSignalSpecified)
                 {
-                    break;
+                    continue;
                 }
                 GenTool_CsDataServerDomAsr4.Iface.IISignalTriggering sourceSignalTriggering = newImp.SourceSignal.Object;
                 GenTool_CsDataServerDomAsr4.Iface.IISignalTriggering targetSignalTriggering = newImp.TargetSignal.Object;
-                // A reference that does not resolve to an object also ends the whole loop.
+                // A reference that does not resolve to an object is skipped too.
                 if ((sourceSignalTriggering == null) || (targetSignalTriggering == null))
                 {
-                    break;
+                    continue;
                 }
                 // A group-to-group mapping is split into one mapping per member signal, matched by
                 // short name.
@@ -92,12 +91,12 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                     // Assumes a group that is marked as specified resolves to an object.
                     GenTool_CsDataServerDomAsr4.Iface.IARRefList sourceRefList = sourceSignalTriggering.ISignalGroup.Object.ISignalList;
                     GenTool_CsDataServerDomAsr4.Iface.IARRefList targetRefList = targetSignalTriggering.ISignalGroup.Object.ISignalList;
-                    // An empty group, or a source group smaller than the target, stops all later
-                    // mappings too. For example, 3 source signals and 4 target signals stop here.
+                    // An empty group, or a source group smaller than the target, is skipped. For
+                    // example, 3 source signals and 4 target signals give no mapping.
                     if ((sourceRefList.Count == 0) || (targetRefList.Count == 0) ||
                         (sourceRefList.Count < targetRefList.Count))
                     {
-                        break;
+                        continue;
                     }
                     foreach (GenTool_CsDataServerDomAsr4.Iface.IISignal_Ref refTarget in targetSignalTriggering.ISignalGroup.Object.ISignalList)
                     {

@@ -75,9 +75,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                         {
                             R4Sys.IISignalIPdu obj_ISignalIPdu_Reference = r4Sys_sisignalpdu_ref.Object;
 
-                            // The resolved R4 object is passed along with its path; a reference
-                            // whose Object is null is not guarded here.
-                            ImportCheck.AddReference(obj_ISignalIPdu_Reference.AsrPath, typeof(ISignalIPdu), PduGroup3, obj_ISignalIPdu_Reference);
+                            // The path text is recorded along with the resolved R4 object, which
+                            // is null when the path is not in the file.
+                            ImportCheck.AddReference(r4Sys_sisignalpdu_ref.Value, typeof(ISignalIPdu), PduGroup3, obj_ISignalIPdu_Reference);
                         }
                     }
                 }

@@ -44,9 +44,10 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
         /// <param name="importCheck">The import check.</param>
         /// <param name="owner">The owner.</param>
         /// <param name="element">The passed element.</param>
-        public LinEventTriggeredFrameVisitor(ImportCheck importCheck, IARObject owner, IFrame element)
+        public LinEventTriggeredFrameVisitor(ImportCheck importCheck, IARObject owner, ISubstitutionFrame element)
         : base(importCheck, owner, element)
         {
+            SubstitutionFrame3 = element;
         }
         
         #endregion
@@ -68,8 +69,6 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
           	// resolved in a later pass.
           	ImportCheck.AddReference(aggregatedObj.Value, typeof(IFrame), Frame3);
           }
-          // SubstitutionFrame3 is not assigned in this class, so it must be set before this visit
-          // is run.
           SubstitutionFrame3.SubstitutionTypeSpecified = true;  
           SubstitutionFrame3.SubstitutionType = SubstitutionType.NOMINAL;
           

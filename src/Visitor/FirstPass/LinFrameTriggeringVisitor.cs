@@ -71,9 +71,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                     
           if (obj.LinChecksumSpecified)
           {
-            // The source LinChecksum maps onto the target Checksum flag and ChecksumType; only
-            // ENHANCED and CLASSIC are mapped, and any other value leaves the type unchanged.
-            LinFrameTriggering3.ChecksumSpecified = true;  
+            // The source LinChecksum maps onto the target ChecksumType; only ENHANCED and
+            // CLASSIC are mapped, and any other value leaves the type unchanged.
+            LinFrameTriggering3.ChecksumTypeSpecified = true;  
             
             switch (obj.LinChecksum)
             {

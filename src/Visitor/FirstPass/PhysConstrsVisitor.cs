@@ -78,8 +78,11 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
             dataconstr.LowerLimit = lowerLimit;
             dataconstr.UpperLimit = upperLimit;
             // Stored under the AUTOSAR 4 constraint path; DataConstr4 must be set, or this line
-            // throws.
-            ImportCheck.Model.AddDataConstr(DataConstr4.AsrPath, dataconstr);
+            // throws. Of a constraint with several rules, the limits of the first rule are kept.
+            if (ImportCheck.Model.GetDataConstr(DataConstr4.AsrPath) == null)
+            {
+                ImportCheck.Model.AddDataConstr(DataConstr4.AsrPath, dataconstr);
+            }
         }
         #endregion
     }

@@ -57,10 +57,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                             Iface.INewIsOutside NewIsOutside3 = TransmissionModeCondition3.NewDataFilterAsNewIsOutside();
                             if (DataFilter4.MinSpecified)
                             {
-                                // The signed slot is chosen from the target field, and the same
-                                // source slot is read. The source value is read as it is, even
-                                // when its own signedness differs.
-                                if(NewIsOutside3.Min.Signed)
+                                // The signed slot is chosen from the source field, so a negative
+                                // value keeps its sign.
+                                if(DataFilter4.Min.Signed)
                                 {
                                     NewIsOutside3.Min.SignedValue = DataFilter4.Min.SignedValue;
                                 }
@@ -72,7 +71,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                             }
                             if (DataFilter4.MaxSpecified)
                             {
-                                if (NewIsOutside3.Max.Signed)
+                                if (DataFilter4.Max.Signed)
                                 {
                                     NewIsOutside3.Max.SignedValue = DataFilter4.Max.SignedValue;
                                 }
@@ -89,7 +88,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                             Iface.INewIsWithin NewIsWithin3 = TransmissionModeCondition3.NewDataFilterAsNewIsWithin();
                             if (DataFilter4.MinSpecified)
                             {
-                                if(NewIsWithin3.Min.Signed)
+                                if(DataFilter4.Min.Signed)
                                 {
                                     NewIsWithin3.Min.SignedValue = DataFilter4.Min.SignedValue;
                                 }
@@ -101,7 +100,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                             }
                             if (DataFilter4.MaxSpecified)
                             {
-                                if (NewIsWithin3.Max.Signed)
+                                if (DataFilter4.Max.Signed)
                                 {
                                     NewIsWithin3.Max.SignedValue = DataFilter4.Max.SignedValue;
                                 }
@@ -117,7 +116,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                             Iface.IMaskedNewDiffersMaskedOld MaskedNewDiffersMaskedOld3 = TransmissionModeCondition3.NewDataFilterAsMaskedNewDiffersMaskedOld();
                             if (DataFilter4.MaskSpecified)
                             {
-                                if(MaskedNewDiffersMaskedOld3.Mask.Signed)
+                                if(DataFilter4.Mask.Signed)
                                 {
                                     MaskedNewDiffersMaskedOld3.Mask.SignedValue = DataFilter4.Mask.SignedValue;
                                 }
@@ -134,7 +133,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                             Iface.IMaskedNewDiffersX MaskedNewDiffersX3 = TransmissionModeCondition3.NewDataFilterAsMaskedNewDiffersX();
                             if (DataFilter4.MaskSpecified)
                             {
-                                if(MaskedNewDiffersX3.Mask.Signed)
+                                if(DataFilter4.Mask.Signed)
                                 {
                                     MaskedNewDiffersX3.Mask.SignedValue = DataFilter4.Mask.SignedValue;
                                 }
@@ -147,7 +146,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                             // <attribute Name="X" V4Name="X" Optional="1" Type="INTEGER">
                             if (DataFilter4.XSpecified)
                             {
-                                if(MaskedNewDiffersX3.X.Signed)
+                                if(DataFilter4.X.Signed)
                                 {
                                     MaskedNewDiffersX3.X.SignedValue = DataFilter4.X.SignedValue;
                                 }
@@ -163,7 +162,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                             Iface.IMaskedNewEqualsX MaskedNewEqualsX3 = TransmissionModeCondition3.NewDataFilterAsMaskedNewEqualsX();
                             if (DataFilter4.MaskSpecified)
                             {
-                                if(MaskedNewEqualsX3.Mask.Signed)
+                                if(DataFilter4.Mask.Signed)
                                 {
                                     MaskedNewEqualsX3.Mask.SignedValue = DataFilter4.Mask.SignedValue;
                                 }
@@ -176,7 +175,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                             // <attribute Name="X" V4Name="X" Optional="1" Type="INTEGER">
                             if (DataFilter4.XSpecified)
                             {
-                                if(MaskedNewEqualsX3.X.Signed)
+                                if(DataFilter4.X.Signed)
                                 {
                                     MaskedNewEqualsX3.X.SignedValue = DataFilter4.X.SignedValue;
                                 }
@@ -193,7 +192,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                             Iface.IOneEveryN OneEveryN3 = TransmissionModeCondition3.NewDataFilterAsOneEveryN();
                             if (DataFilter4.PeriodSpecified)
                             {
-                                if(OneEveryN3.Period.Signed)
+                                if(DataFilter4.Period.Signed)
                                 {
                                     OneEveryN3.Period.SignedValue = DataFilter4.Period.SignedValue;
                                 }
@@ -205,7 +204,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                             }
                             if (DataFilter4.OffsetSpecified)
                             {
-                                if(OneEveryN3.Offset.Signed)
+                                if(DataFilter4.Offset.Signed)
                                 {
                                     OneEveryN3.Offset.SignedValue = DataFilter4.Offset.SignedValue;
                                 }

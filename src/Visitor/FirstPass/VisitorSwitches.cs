@@ -172,7 +172,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
 
             foreach (ICommunicationConnectorRefConditional refConditional in obj.CommConnectorList)
             {
-                if (refConditional.CommunicationConnector != null)
+                // A connector reference that does not resolve (e.g. to an ECU outside the extract)
+                // is skipped like a missing one.
+                if (refConditional.CommunicationConnector != null && refConditional.CommunicationConnector.Object != null)
                 {
                     ICommunicationConnector communicationConnector = refConditional.CommunicationConnector.Object;
                     IEvalReferrable evalReferrable = communicationConnector.Parent;

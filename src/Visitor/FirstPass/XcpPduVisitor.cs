@@ -55,6 +55,13 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
         {
             // Only the common PDU data is carried over; XCP-specific content is not read.
             VisitPdu(obj);
+
+            if (obj.LengthSpecified)
+            {
+                UserDefinedPdu3.LengthSpecified = true;
+                // As for the other PDUs, the length in bytes becomes a length in bits.
+                UserDefinedPdu3.Length.UnsignedValue = obj.Length.UnsignedValue * 8;
+            }
         }
         #endregion
     }

@@ -39,16 +39,14 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
                 // The Specified flag is set before the switch, so an unknown mode sets the flag
                 // but leaves the value as it was.
                 CanTpConnectionChannel3.ChannelModeTypeSpecified = true;
-                // Each mode is written as the opposite named value: Function becomes Physical and
-                // Physical becomes Function.
                 switch (obj.ChannelMode)
                 {
                     case CanTpChannelModeType.Function:
-                        CanTpConnectionChannel3.ChannelModeType = GenTool_CsDataServerDomAsr.Iface.CanTpChannelModeType.Physical;
+                        CanTpConnectionChannel3.ChannelModeType = GenTool_CsDataServerDomAsr.Iface.CanTpChannelModeType.Function;
                         break;
 
                     case CanTpChannelModeType.Physical:
-                        CanTpConnectionChannel3.ChannelModeType = GenTool_CsDataServerDomAsr.Iface.CanTpChannelModeType.Function;
+                        CanTpConnectionChannel3.ChannelModeType = GenTool_CsDataServerDomAsr.Iface.CanTpChannelModeType.Physical;
                         break;
 
                     default:

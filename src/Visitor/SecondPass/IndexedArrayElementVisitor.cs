@@ -24,8 +24,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
     {
         private ISystemSignal m_systemSignal3;
         /// <summary>
-        /// Set by SenderRecArrayElementMappingVisitor before the visit; nothing in this class reads
-        /// it.
+        /// Set by SenderRecArrayElementMappingVisitor before the visit; the signal that gets the
+        /// element's data type.
         /// </summary>
         public ISystemSignal SystemSignal3
         {
@@ -43,11 +43,12 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
                 IApplicationArrayElement_Ref applArrayElem_ref = obj.ApplicationArrayElement;
                 IApplicationArrayElement applArrayElem = applArrayElem_ref.Object;
 
-                // The data type is only fetched here, and nothing is written to the older model.
+                // The element's data type gives the mapped signal its data type.
                 if (applArrayElem.TypeSpecified)
                 {
                     IApplicationDataType_Ref dataTypeRef = applArrayElem.Type;
                     IApplicationDataType dataType = dataTypeRef.Object;
+                    DataTypeUtility.AnalyzeDataTypeInformation(ImportCheck.Model, SystemSignal3, dataType, applArrayElem);
                 }
             }
         }

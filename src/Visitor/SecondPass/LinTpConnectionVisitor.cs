@@ -58,6 +58,20 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
                     ImportCheck.AddReference(iNPdu.AsrPath, typeof(DSI.INPdu), LinTpChannel3, new LinTpConnectionChannelAssociationRole(LinTpConnectionChannelAssociationRoleEnum.eDataPdu));
                 }
             }
+
+            if (obj.MulticastSpecified)
+            {
+                // The multicast address is created once under the physical channel, where the
+                // multicast reference of the LIN TP config visitor looks for it.
+                ITpAddress multicast = obj.Multicast.Object;
+                DSI.IPhysicalChannel physicalChannel = Owner as DSI.IPhysicalChannel;
+                if ((null != physicalChannel) && (null == ImportCheck.Model.GetElement(physicalChannel.AsrPath + "/" + multicast.ShortName)))
+                {
+                    DSI.ITpAddress tpAddress3 = physicalChannel.AddNewTpAddress();
+                    IARObjectVisitor visitor = new TpAddressVisitor(ImportCheck, physicalChannel, tpAddress3);
+                    multicast.Accept(visitor);
+                }
+            }
         }
     }
 }

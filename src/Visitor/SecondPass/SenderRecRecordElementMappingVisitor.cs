@@ -91,8 +91,13 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
 				if (applRecordElem.TypeSpecified)
 				{
 					IApplicationDataType_Ref dataTypeRef = applRecordElem.Type;
-                    // The data type is only fetched here; nothing is written.
+                    // The record element's data type gives the mapped signal its data type.
                     IApplicationDataType dataType = dataTypeRef.Object;
+                    // A record element mapped through a nested type mapping has no signal of its own.
+                    if (SystemSignal3 != null)
+                    {
+                        DataTypeUtility.AnalyzeDataTypeInformation(ImportCheck.Model, SystemSignal3, dataType, applRecordElem);
+                    }
 				}
 			}
 		}

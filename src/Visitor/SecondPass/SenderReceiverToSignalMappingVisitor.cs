@@ -85,7 +85,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
                             senderComSpec.DataElement.Object.Equals(targetDataPrototype))
                         {
                             // The network representation of the com spec is preferred. Without it,
-                            // only the data element's type is resolved.
+                            // the data element's type gives the signal's data type.
                             if (senderComSpec.NetworkRepresentationSpecified == true)
                             {
                                 AnalyzeNetworkRepresentation(senderComSpec.NetworkRepresentation, this.SystemSignal3);
@@ -96,6 +96,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
                                 {
                                     IAutosarDataType_Ref dataTypeRef = targetDataPrototype.Type;
                                     IAutosarDataType dataType = dataTypeRef.Object;
+                                    Model.DataTypeUtility.AnalyzeDataTypeInformation(this.ImportCheck.Model, this.SystemSignal3, dataType, targetDataPrototype);
                                 }
                             }
                         }
@@ -122,6 +123,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
                                 {
                                     IAutosarDataType_Ref dataTypeRef = targetDataPrototype.Type;
                                     IAutosarDataType dataType = dataTypeRef.Object;
+                                    Model.DataTypeUtility.AnalyzeDataTypeInformation(this.ImportCheck.Model, this.SystemSignal3, dataType, targetDataPrototype);
                                 }
                             }
                         }
@@ -131,8 +133,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
         }
 
         /// <summary>
-        /// Walks each conditional variant of the network representation and resolves any base type
-        /// it names.
+        /// Walks each conditional variant of the network representation and gives the signal the
+        /// data type of any base type it names, with its compu method.
         /// </summary>
         private void AnalyzeNetworkRepresentation(ISwDataDefProps networkRepresentation, GenTool_CsDataServerDomAsr.Iface.ISystemSignal systemSignal3)
         {
@@ -142,6 +144,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
                 {
                     ISwBaseType_Ref baseTypeRef = swDataDefPropsVariant.BaseType;
                     ISwBaseType baseType = baseTypeRef.Object;
+                    Model.DataTypeUtility.AnalyzeBaseTypeDefinition(baseType, this.ImportCheck.Model, systemSignal3,
+                        swDataDefPropsVariant.CompuMethodSpecified ? swDataDefPropsVariant.CompuMethod.Object : null);
                 }
             }
         }

@@ -110,6 +110,8 @@ namespace GenTool_CsDataServerDomAsr.Iface
         bool ExternRateCorrectionSpecified { get; set; }
         bool FallBackInternal { get; set; }
         bool FallBackInternalSpecified { get; set; }
+        DsList<IFlexrayFifoConfiguration> FlexrayFifoList { get; }
+        IFlexrayFifoConfiguration AddNewFlexrayFifo();
         AsrInt KeySlotID { get; }
         bool KeySlotIDSpecified { get; set; }
         bool KeySlotOnlyEnabled { get; set; }
@@ -201,8 +203,8 @@ namespace GenTool_CsDataServerDomAsr.Iface
 
     public interface IFlexRayCommunicationConnector : ICommunicationConnector
     {
-        /// <summary>Without a Specified flag: written when true.</summary>
         bool WakeUpChannel { get; set; }
+        bool WakeUpChannelSpecified { get; set; }
     }
 
     public interface ICommConnectorPort : IIdentifiable
@@ -308,7 +310,7 @@ namespace GenTool_CsDataServerDomAsr.Model
         public DsList<ICommunicationConnector> ConnectorList { get; } = new DsList<ICommunicationConnector>();
         public ICanCommunicationConnector AddNewConnectorAsCanCommunicationConnector() => Add(ConnectorList, new VCanCommunicationConnector());
         public ICommunicationConnector AddNewConnectorAsCommunicationConnector() => Add(ConnectorList, new VCommunicationConnector());
-        public IFlexRayCommunicationConnector AddNewConnectorAsFlexRayCommunicationConnector() => Add(ConnectorList, new VFlexRayCommunicationConnector());
+        public IFlexRayCommunicationConnector AddNewConnectorAsFlexRayCommunicationConnector() => Add(ConnectorList, new VFlexrayCommunicationConnector());
         public AsrInt DiagnosticAddress { get; } = new AsrInt();
         public bool DiagnosticAddressSpecified { get; set; }
         public bool SleepModeSupported { get; set; }
@@ -389,6 +391,8 @@ namespace GenTool_CsDataServerDomAsr.Model
         public bool ExternRateCorrectionSpecified { get; set; }
         public bool FallBackInternal { get; set; }
         public bool FallBackInternalSpecified { get; set; }
+        public DsList<IFlexrayFifoConfiguration> FlexrayFifoList { get; } = new DsList<IFlexrayFifoConfiguration>();
+        public IFlexrayFifoConfiguration AddNewFlexrayFifo() => Add(FlexrayFifoList, new VFlexrayFifoConfiguration());
         public AsrInt KeySlotID { get; } = new AsrInt();
         public bool KeySlotIDSpecified { get; set; }
         public bool KeySlotOnlyEnabled { get; set; }
@@ -477,9 +481,11 @@ namespace GenTool_CsDataServerDomAsr.Model
 
     public class VCanCommunicationConnector : VCommunicationConnector, ICanCommunicationConnector { }
 
-    public class VFlexRayCommunicationConnector : VCommunicationConnector, IFlexRayCommunicationConnector
+    /// <summary>Named after its AUTOSAR 3 element FLEXRAY-COMMUNICATION-CONNECTOR, which the writer takes from the class name.</summary>
+    public class VFlexrayCommunicationConnector : VCommunicationConnector, IFlexRayCommunicationConnector
     {
         public bool WakeUpChannel { get; set; }
+        public bool WakeUpChannelSpecified { get; set; }
     }
 
     public abstract class VCommConnectorPort : VIdentifiable, ICommConnectorPort

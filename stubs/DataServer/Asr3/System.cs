@@ -43,6 +43,8 @@ namespace GenTool_CsDataServerDomAsr.Iface
 
     public interface IIPduMapping : IARObject
     {
+        IIPduTriggering_Ref SourceIPdu { get; }
+        bool SourceIPduSpecified { get; set; }
         ITargetIPduRef TargetIPdu { get; }
         bool TargetIPduSpecified { get; set; }
     }
@@ -51,6 +53,8 @@ namespace GenTool_CsDataServerDomAsr.Iface
     {
         IPduMappingDefaultValue DefaultValue { get; }
         bool DefaultValueSpecified { get; set; }
+        IIPduTriggering_Ref TargetIPdu { get; }
+        bool TargetIPduSpecified { get; set; }
     }
 
     public interface IPduMappingDefaultValue : IARObject
@@ -171,6 +175,8 @@ namespace GenTool_CsDataServerDomAsr.Model
 
     public class VIPduMapping : VARObject, IIPduMapping
     {
+        public IIPduTriggering_Ref SourceIPdu { get; } = new VIPduTriggering_Ref();
+        public bool SourceIPduSpecified { get; set; }
         public ITargetIPduRef TargetIPdu { get; private set; }
         public bool TargetIPduSpecified { get => TargetIPdu != null; set => TargetIPdu = Make<VTargetIPduRef>(value, TargetIPdu); }
     }
@@ -179,6 +185,8 @@ namespace GenTool_CsDataServerDomAsr.Model
     {
         public IPduMappingDefaultValue DefaultValue { get; private set; }
         public bool DefaultValueSpecified { get => DefaultValue != null; set => DefaultValue = Make<VPduMappingDefaultValue>(value, DefaultValue); }
+        public IIPduTriggering_Ref TargetIPdu { get; } = new VIPduTriggering_Ref();
+        public bool TargetIPduSpecified { get; set; }
     }
 
     public class VPduMappingDefaultValue : VARObject, IPduMappingDefaultValue

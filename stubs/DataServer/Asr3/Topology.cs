@@ -233,7 +233,7 @@ namespace GenTool_CsDataServerDomAsr.Iface
         AsrInt Identifier { get; }
         bool IdentifierSpecified { get; set; }
         LinChecksumType ChecksumType { get; set; }
-        bool ChecksumSpecified { get; set; }
+        bool ChecksumTypeSpecified { get; set; }
         DsList<IRelativelyScheduledTiming> RelativelyScheduledTimingList { get; }
         IRelativelyScheduledTiming AddNewRelativelyScheduledTimingAsRelativelyScheduledTiming();
     }
@@ -533,10 +533,7 @@ namespace GenTool_CsDataServerDomAsr.Model
         public AsrInt Identifier { get; } = new AsrInt();
         public bool IdentifierSpecified { get; set; }
         public LinChecksumType ChecksumType { get; set; }
-        public bool ChecksumSpecified { get; set; }
-
-        /// <summary>The writer's flag for ChecksumType: the code marks it through ChecksumSpecified.</summary>
-        public bool ChecksumTypeSpecified => ChecksumSpecified;
+        public bool ChecksumTypeSpecified { get; set; }
 
         public DsList<IRelativelyScheduledTiming> RelativelyScheduledTimingList { get; } = new DsList<IRelativelyScheduledTiming>();
 

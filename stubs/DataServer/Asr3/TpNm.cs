@@ -151,6 +151,13 @@ namespace GenTool_CsDataServerDomAsr.Iface
 
     public interface ILinTpNode : ITpNode
     {
+        ICommunicationConnector_Ref Connector { get; }
+
+        bool ConnectorSpecified { get; set; }
+
+        ITpAddress_Ref TpAddress { get; }
+
+        bool TpAddressSpecified { get; set; }
     }
 
     public interface ILinTpNode_Ref : IARRef<ILinTpNode> { }
@@ -292,6 +299,13 @@ namespace GenTool_CsDataServerDomAsr.Model
 
     public class VLinTpNode : VTpNode, ILinTpNode
     {
+        public ICommunicationConnector_Ref Connector { get; } = new VCommunicationConnector_Ref();
+
+        public bool ConnectorSpecified { get; set; }
+
+        public ITpAddress_Ref TpAddress { get; } = new VTpAddress_Ref();
+
+        public bool TpAddressSpecified { get; set; }
     }
 
     public class VLinTpNode_Ref : VARRef<ILinTpNode>, ILinTpNode_Ref { }

@@ -324,7 +324,8 @@ namespace GenTool_CsDataServerDomAsr4.Model
     /// <summary>The AUTOSAR 4 domain: loads an ARXML file into the model.</summary>
     public sealed class VDomain : GenTool_CsDataServerBase.Impl.Domain, IDomain
     {
-        public IARObject Model { get; private set; }
+        /// <summary>The loaded model; an empty root until a file is loaded.</summary>
+        public IARObject Model { get; private set; } = new VAUTOSAR();
 
         public void Load(string path, bool resolveReferences)
         {

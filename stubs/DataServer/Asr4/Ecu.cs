@@ -100,6 +100,7 @@ namespace GenTool_CsDataServerDomAsr4.Iface
         bool ExternRateCorrectionSpecified { get; }
         bool FallBackInternal { get; }
         bool FallBackInternalSpecified { get; }
+        DsList<IFlexrayFifoConfiguration> FlexrayFifoList { get; }
         AsrInt KeySlotID { get; }
         bool KeySlotIDSpecified { get; }
         bool KeySlotOnlyEnabled { get; }
@@ -443,6 +444,7 @@ namespace GenTool_CsDataServerDomAsr4.Model
         public bool ExternRateCorrectionSpecified { get; set; }
         public bool FallBackInternal { get; set; }
         public bool FallBackInternalSpecified { get; set; }
+        public DsList<IFlexrayFifoConfiguration> FlexrayFifoList { get; } = new DsList<IFlexrayFifoConfiguration>();
         public AsrInt KeySlotID { get; } = new AsrInt();
         public bool KeySlotIDSpecified { get; set; }
         public bool KeySlotOnlyEnabled { get; set; }

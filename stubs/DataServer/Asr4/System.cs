@@ -131,6 +131,24 @@ namespace GenTool_CsDataServerDomAsr4.Iface
     {
     }
 
+    /// <summary>A software component type; it holds the ports a data mapping names.</summary>
+    public interface IApplicationSwComponentType : IPackageableElement
+    {
+    }
+
+    /// <summary>A port interface; it holds the data elements a data mapping names.</summary>
+    public interface ISenderReceiverInterface : IPackageableElement
+    {
+    }
+
+    public interface INonqueuedSenderComSpec : ISenderComSpec
+    {
+    }
+
+    public interface INonqueuedReceiverComSpec : IReceiverComSpec
+    {
+    }
+
     public interface ISenderComSpec : IPPortComSpec
     {
         IVariableDataPrototype_Ref DataElement { get; }
@@ -258,6 +276,10 @@ namespace GenTool_CsDataServerDomAsr4.Iface
         void VisitVariableDataPrototype(IVariableDataPrototype obj);
         void VisitPPortPrototype(IPPortPrototype obj);
         void VisitRPortPrototype(IRPortPrototype obj);
+        void VisitApplicationSwComponentType(IApplicationSwComponentType obj);
+        void VisitSenderReceiverInterface(ISenderReceiverInterface obj);
+        void VisitNonqueuedSenderComSpec(INonqueuedSenderComSpec obj);
+        void VisitNonqueuedReceiverComSpec(INonqueuedReceiverComSpec obj);
         void VisitGateway(IGateway obj);
         void VisitFrameMapping(IFrameMapping obj);
         void VisitIPduMapping(IIPduMapping obj);
@@ -292,6 +314,10 @@ namespace GenTool_CsDataServerDomAsr4.Model
         public virtual void VisitVariableDataPrototype(IVariableDataPrototype obj) { }
         public virtual void VisitPPortPrototype(IPPortPrototype obj) { }
         public virtual void VisitRPortPrototype(IRPortPrototype obj) { }
+        public virtual void VisitApplicationSwComponentType(IApplicationSwComponentType obj) { }
+        public virtual void VisitSenderReceiverInterface(ISenderReceiverInterface obj) { }
+        public virtual void VisitNonqueuedSenderComSpec(INonqueuedSenderComSpec obj) { }
+        public virtual void VisitNonqueuedReceiverComSpec(INonqueuedReceiverComSpec obj) { }
         public virtual void VisitGateway(IGateway obj) { }
         public virtual void VisitFrameMapping(IFrameMapping obj) { }
         public virtual void VisitIPduMapping(IIPduMapping obj) { }
@@ -476,6 +502,32 @@ namespace GenTool_CsDataServerDomAsr4.Model
         public bool DataElementSpecified { get; set; }
         public ISwDataDefProps NetworkRepresentation { get; set; }
         public bool NetworkRepresentationSpecified { get; set; }
+    }
+
+    public class VNonqueuedSenderComSpec : VSenderComSpec, INonqueuedSenderComSpec
+    {
+        public override void Accept(IARObjectVisitor visitor) { visitor.VisitNonqueuedSenderComSpec(this); }
+    }
+
+    public class VNonqueuedReceiverComSpec : VReceiverComSpec, INonqueuedReceiverComSpec
+    {
+        public override void Accept(IARObjectVisitor visitor) { visitor.VisitNonqueuedReceiverComSpec(this); }
+    }
+
+    /// <summary>Read only for its ports (PORTS), which data mappings reference.</summary>
+    public class VApplicationSwComponentType : VPackageableElement, IApplicationSwComponentType
+    {
+        public DsList<IPortPrototype> PortList { get; } = new DsList<IPortPrototype>();
+
+        public override void Accept(IARObjectVisitor visitor) { visitor.VisitApplicationSwComponentType(this); }
+    }
+
+    /// <summary>Read only for its data elements (DATA-ELEMENTS), which data mappings and com specs reference.</summary>
+    public class VSenderReceiverInterface : VPackageableElement, ISenderReceiverInterface
+    {
+        public DsList<IVariableDataPrototype> DataElementList { get; } = new DsList<IVariableDataPrototype>();
+
+        public override void Accept(IARObjectVisitor visitor) { visitor.VisitSenderReceiverInterface(this); }
     }
 
     // Gateways

@@ -24,7 +24,7 @@ namespace GenTool_CsDataServerDomAsr4.Iface
 
     public enum RunMode
     {
-        [XmlEnum("CONTINUOUS")]
+        [XmlEnum("CONTINUOUS-RUNNING")]
         CONTINOUS,
         [XmlEnum("SINGLE-RUN")]
         ONCE,
