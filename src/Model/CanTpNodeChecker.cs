@@ -4,7 +4,7 @@ using GenTool_CsDataServerDomAsr.Model;
 namespace Vector.VelroNo.EcuExConverter.DataServer.Model
 {
     /// <summary>
-    /// Class that checks the CanTpNode references
+    /// Class that checks the CanTpNode and LinTpNode references
     /// </summary>
     internal sealed class CanTpNodeChecker
     {
@@ -18,7 +18,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         {
             // Both links are independent; one reference sets at most one of them, depending on the
             // resolved element and the declared target type.
-            ICanTpNode node                             = from.Object3 as ICanTpNode;
+            ITpNode node                                = from.Object3 as ITpNode;
             ITpAddress address                          = to as ITpAddress;
             ICommunicationConnector communicationPort   = to as ICommunicationConnector;
 

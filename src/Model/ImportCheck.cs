@@ -120,7 +120,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
             SecondPassCheckerRegistry.Add(typeof(VCanTpNode), typeof(CanTpNodeChecker));
             SecondPassCheckerRegistry.Add(typeof(VCanTpConnectionChannel), typeof(CanTpConnectionChannelChecker));
             SecondPassCheckerRegistry.Add(typeof(VLinTpChannel), typeof(LinTpChannelChecker));
-            SecondPassCheckerRegistry.Add(typeof(VLinTpNode), typeof(LinTpNodeChecker));
+            SecondPassCheckerRegistry.Add(typeof(VLinTpNode), typeof(CanTpNodeChecker));
             SecondPassCheckerRegistry.Add(typeof(VSystem), typeof(SystemChecker));
         }
         #endregion

@@ -144,7 +144,7 @@ namespace Vector.VelroNo.EcuExConverter.Tests
 
             Assert.Equal("1", run.Value(Channel + "/MasterAddr", "TP-ADDRESS"));
             Assert.Equal(Channel + "/MasterAddr", run.Value(Channel + "/MasterNode", "TP-ADDRESS-REF"));
-            Assert.Equal("/Lin/Master/MasterConn", run.Value(Channel + "/MasterNode", "CONNECTOR-REF"));
+            Assert.Equal("/Lin/Master/MasterConn", run.Find(Channel + "/MasterNode").Element(Ns + "CONNECTOR-REFS").Value);
             Assert.Equal(Channel + "/SlaveAddr", run.Value(Channel + "/SlaveNode", "TP-ADDRESS-REF"));
             Assert.Empty(run.RecordsOf(ErrorId.EEC_GUI_EcuParamTrans_24));
         }

@@ -36,6 +36,13 @@ namespace GenTool_CsDataServerDomAsr.Iface
     /// <summary>The transport protocol nodes a physical channel holds (TP-NODES).</summary>
     public interface ITpNode : IIdentifiable
     {
+        DsList<ICommunicationConnector_Ref> ConnectorList { get; }
+
+        ICommunicationConnector_Ref AddNewConnector();
+
+        ITpAddress_Ref TpAddress { get; }
+
+        bool TpAddressSpecified { get; set; }
     }
 
     public interface ICanTpConnectionChannel : ITpChannel
@@ -103,10 +110,6 @@ namespace GenTool_CsDataServerDomAsr.Iface
 
     public interface ICanTpNode : ITpNode
     {
-        DsList<ICommunicationConnector_Ref> ConnectorList { get; }
-
-        ICommunicationConnector_Ref AddNewConnector();
-
         AsrInt RxWftMax { get; }
 
         bool RxWftMaxSpecified { get; set; }
@@ -114,10 +117,6 @@ namespace GenTool_CsDataServerDomAsr.Iface
         double TimeoutAr { get; set; }
 
         bool TimeoutArSpecified { get; set; }
-
-        ITpAddress_Ref TpAddress { get; }
-
-        bool TpAddressSpecified { get; set; }
     }
 
     public interface ICanTpNode_Ref : IARRef<ICanTpNode> { }
@@ -151,13 +150,6 @@ namespace GenTool_CsDataServerDomAsr.Iface
 
     public interface ILinTpNode : ITpNode
     {
-        ICommunicationConnector_Ref Connector { get; }
-
-        bool ConnectorSpecified { get; set; }
-
-        ITpAddress_Ref TpAddress { get; }
-
-        bool TpAddressSpecified { get; set; }
     }
 
     public interface ILinTpNode_Ref : IARRef<ILinTpNode> { }
@@ -182,6 +174,13 @@ namespace GenTool_CsDataServerDomAsr.Model
 
     public abstract class VTpNode : VIdentifiable, ITpNode
     {
+        public DsList<ICommunicationConnector_Ref> ConnectorList { get; } = new DsList<ICommunicationConnector_Ref>();
+
+        public ICommunicationConnector_Ref AddNewConnector() => Add(ConnectorList, new VCommunicationConnector_Ref());
+
+        public ITpAddress_Ref TpAddress { get; } = new VTpAddress_Ref();
+
+        public bool TpAddressSpecified { get; set; }
     }
 
     public class VCanTpConnectionChannel : VTpChannel, ICanTpConnectionChannel
@@ -250,10 +249,6 @@ namespace GenTool_CsDataServerDomAsr.Model
 
     public class VCanTpNode : VTpNode, ICanTpNode
     {
-        public DsList<ICommunicationConnector_Ref> ConnectorList { get; } = new DsList<ICommunicationConnector_Ref>();
-
-        public ICommunicationConnector_Ref AddNewConnector() => Add(ConnectorList, new VCommunicationConnector_Ref());
-
         public AsrInt RxWftMax { get; } = new AsrInt();
 
         public bool RxWftMaxSpecified { get; set; }
@@ -261,10 +256,6 @@ namespace GenTool_CsDataServerDomAsr.Model
         public double TimeoutAr { get; set; }
 
         public bool TimeoutArSpecified { get; set; }
-
-        public ITpAddress_Ref TpAddress { get; } = new VTpAddress_Ref();
-
-        public bool TpAddressSpecified { get; set; }
     }
 
     public class VCanTpNode_Ref : VARRef<ICanTpNode>, ICanTpNode_Ref { }
@@ -299,13 +290,6 @@ namespace GenTool_CsDataServerDomAsr.Model
 
     public class VLinTpNode : VTpNode, ILinTpNode
     {
-        public ICommunicationConnector_Ref Connector { get; } = new VCommunicationConnector_Ref();
-
-        public bool ConnectorSpecified { get; set; }
-
-        public ITpAddress_Ref TpAddress { get; } = new VTpAddress_Ref();
-
-        public bool TpAddressSpecified { get; set; }
     }
 
     public class VLinTpNode_Ref : VARRef<ILinTpNode>, ILinTpNode_Ref { }
