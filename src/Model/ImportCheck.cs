@@ -109,7 +109,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
             FirstPassCheckerRegistry.Add(typeof(VStaticPart), typeof(StaticPartChecker));
             FirstPassCheckerRegistry.Add(typeof(VSubstitutionFrame), typeof(LinSubstitutionFrameChecker));
             FirstPassCheckerRegistry.Add(typeof(VSystemSignalGroup), typeof(SystemSignalGroupChecker));
-            FirstPassCheckerRegistry.Add(typeof(VTargetIPduRef), typeof(TargetIPduRefChecker));
+            FirstPassCheckerRegistry.Add(typeof(VTargetIPduRef), typeof(IPduMappingChecker));
             FirstPassCheckerRegistry.Add(typeof(VTransmissionModeCondition), typeof(TransmissionModeConditionChecker));
             FirstPassCheckerRegistry.Add(typeof(VPdurIPduGroup), typeof(PdurIPduGroupChecker));
 
