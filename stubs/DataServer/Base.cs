@@ -1,6 +1,7 @@
 // Stand-in for the data-server library's base namespace (GenTool_CsDataServerBase): the data
-// server, projects and domain creators, the project's message event and the collections and
-// integer value class the two AUTOSAR domains share. Written from the converter's calls alone.
+// server, projects and domain creators, the project's message event and the collection class the
+// two AUTOSAR domains share; and a stand-in for the file helper library's TempFile. Written from
+// the converter's calls alone.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -57,10 +57,10 @@ namespace GenTool_CsDataServerBase.Impl
             return s_words.Replace(name, "-").ToUpperInvariant();
         }
 
-        /// <summary>The tag of a model class: its name without the leading V.</summary>
+        /// <summary>The tag of a model class: [XmlType], else its name without the leading V by the rule.</summary>
         public static string ClassTag(Type type)
         {
-            return Tag(type.Name.Substring(1));
+            return type.GetCustomAttribute<XmlTypeAttribute>()?.TypeName ?? Tag(type.Name.Substring(1));
         }
 
         /// <summary>The literal of an enum member: [XmlEnum], else its name without a leading 'e' by the rule.</summary>

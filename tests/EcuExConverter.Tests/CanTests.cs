@@ -100,7 +100,7 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Conversion run = Conversion.Run("can.arxml");
 
             XElement tpChannel = run.Find(Channel).Element(Ns + "TP-CHANNELS").Elements().First();
-            Assert.EndsWith("NORMAL", tpChannel.Element(Ns + "ADDRESSING-FORMAT").Value);
+            Assert.Equal("NORMAL", tpChannel.Element(Ns + "ADDRESSING-FORMAT").Value);
             Assert.Equal("8", tpChannel.Element(Ns + "BLOCK-SIZE").Value);
             Assert.Equal("PHYSICAL", tpChannel.Element(Ns + "CHANNEL-MODE-TYPE").Value);
             Assert.Equal("true", tpChannel.Element(Ns + "PADDING-ACTIVATION").Value);

@@ -173,6 +173,9 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Equal("MOST-SIGNIFICANT-BYTE-LAST", run.Value(door, "PACKING-BYTE-ORDER"));
             Assert.Equal("/Sig/DoorGroup_gs", run.Value(door, "SIGNAL-REF"));
             Assert.Equal("PENDING", run.Value(door, "TRANSFER-PROPERTY"));
+            // TRIGGERED-WITHOUT-REPETITION is read but has no AUTOSAR 3 value.
+            Assert.Equal("/Sig/PlainSignal", run.Value("/Com/Pdu1/PlainMapping", "SIGNAL-REF"));
+            Assert.Null(run.Value("/Com/Pdu1/PlainMapping", "TRANSFER-PROPERTY"));
         }
 
         [Fact]

@@ -50,8 +50,9 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             XElement target = pduMapping.Element(Ns + "TARGET-I-PDU");
             Assert.Equal("/Sys/Can/Ch2/PduTrig", target.Element(Ns + "TARGET-I-PDU-REF").Value);
             XElement element = target.Element(Ns + "DEFAULT-VALUE").Element(Ns + "DEFAULT-VALUE-ELEMENTS").Element(Ns + "DEFAULT-VALUE-ELEMENT");
-            Assert.Equal("255", element.Element(Ns + "ELEMENT-BYTE-VALUE").Value);
-            Assert.Equal("3", element.Element(Ns + "ELEMENT-POSITION").Value);
+            // Written in the file as binary 0b10100101 and octal 010.
+            Assert.Equal("165", element.Element(Ns + "ELEMENT-BYTE-VALUE").Value);
+            Assert.Equal("8", element.Element(Ns + "ELEMENT-POSITION").Value);
         }
 
         [Fact]
@@ -63,6 +64,7 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             // from a smaller to a larger group: each is skipped, the later mappings are kept.
             XElement[] mappings = run.Find("/Sys/Gateway").Element(Ns + "SIGNAL-MAPPINGS").Elements().ToArray();
             Assert.Equal(3, mappings.Length);
+            Assert.All(mappings, mapping => Assert.Equal("I-SIGNAL-MAPPING", mapping.Name.LocalName));
             // "st" + MD5 of "<group triggering>_<member signal>" on each channel
             string speed = "/st5731ce537edd3c0683adcf81484ee1db";
             string temp = "/st6e4c63b8c5ecf4598b7bac173ca0b09f";

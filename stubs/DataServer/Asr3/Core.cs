@@ -272,9 +272,9 @@ namespace GenTool_CsDataServerDomAsr.Model
 
     public partial class VARPackage : VIdentifiable, IARPackage
     {
-        public DsList<IARPackage> SubPackageList { get; } = new DsList<IARPackage>();
-
         public DsList<IARElement> ElementList { get; } = new DsList<IARElement>();
+
+        public DsList<IARPackage> SubPackageList { get; } = new DsList<IARPackage>();
 
         public IARPackage AddNewSubPackage() => Add(SubPackageList, new VARPackage());
 

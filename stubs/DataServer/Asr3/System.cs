@@ -209,6 +209,7 @@ namespace GenTool_CsDataServerDomAsr.Model
     }
 
     /// <summary>Written as I-SIGNAL-MAPPING, the AUTOSAR 3.x tag.</summary>
+    [XmlType("I-SIGNAL-MAPPING")]
     public class VSignalMapping3xNew : VSignalMapping, ISignalMapping3xNew
     {
         public IISignalTriggering_Ref SourceSignal { get; } = new VISignalTriggering_Ref();

@@ -7,8 +7,11 @@ namespace GenTool_CsDataServerDomAsr.Iface
 {
     public enum CanTpAddressingFormatType
     {
+        [XmlEnum("NORMAL")]
         CANADDRESSINGFORMATTYPENORMAL,
+        [XmlEnum("EXTENDED")]
         CANADDRESSINGFORMATTYPEEXTENDED,
+        [XmlEnum("MIXED")]
         CANADDRESSINGFORMATTYPEMIXED,
     }
 

@@ -1,8 +1,11 @@
 // Stand-in for the data-server library's AUTOSAR 4 domain (GenTool_CsDataServerDomAsr4): the
-// base model classes, references, the visitor and the domain that loads an ARXML file.
+// integer value class the two domains share, the base model classes, references, the visitor
+// and the domain that loads an ARXML file.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 using GenTool_CsDataServerBase;
 
@@ -13,6 +16,11 @@ namespace GenTool_CsDataServerDomAsr4.Iface
     /// </summary>
     public class AsrInt
     {
+        private static readonly Regex s_integer = new Regex("^([+-]?)(?:0[xX]([0-9a-fA-F]+)|0[bB]([01]+)|0([0-7]+)|(0|[1-9][0-9]*))$");
+
+        /// <summary>The radix of each form of the pattern, from its second group on.</summary>
+        private static readonly int[] s_radixes = { 16, 2, 8, 10 };
+
         private long m_value;
 
         /// <summary>Gets whether the value was set as a signed value.</summary>
@@ -33,26 +41,43 @@ namespace GenTool_CsDataServerDomAsr4.Iface
             set { m_value = unchecked((long)value); Signed = false; IsSet = true; }
         }
 
-        /// <summary>Sets the value from its ARXML text: a leading minus makes it signed.</summary>
+        /// <summary>
+        /// Sets the value from its ARXML text, with an optional sign: decimal, hex (0x), binary (0b) or
+        /// octal (a leading 0). A leading minus makes it signed.
+        /// </summary>
         public static bool TryParse(string text, AsrInt target)
         {
-            text = text.Trim();
-            bool hex = text.StartsWith("0x", StringComparison.OrdinalIgnoreCase);
-            var style = hex ? System.Globalization.NumberStyles.AllowHexSpecifier : System.Globalization.NumberStyles.None;
-            string digits = hex ? text.Substring(2) : text;
-            if (text.StartsWith("-") && long.TryParse(text, System.Globalization.NumberStyles.AllowLeadingSign, System.Globalization.CultureInfo.InvariantCulture, out long signedValue))
+            Match match = s_integer.Match(text.Trim());
+            if (!match.Success)
             {
-                target.SignedValue = signedValue;
-                return true;
+                return false;
             }
 
-            if (ulong.TryParse(digits, style, System.Globalization.CultureInfo.InvariantCulture, out ulong unsignedValue))
+            int form = Enumerable.Range(0, s_radixes.Length).First(i => match.Groups[i + 2].Success);
+            ulong value;
+            try
             {
-                target.UnsignedValue = unsignedValue;
-                return true;
+                value = Convert.ToUInt64(match.Groups[form + 2].Value, s_radixes[form]);
+            }
+            catch (OverflowException)
+            {
+                return false;
             }
 
-            return false;
+            if (match.Groups[1].Value != "-")
+            {
+                target.UnsignedValue = value;
+            }
+            else if (value <= (ulong)long.MaxValue + 1)
+            {
+                target.SignedValue = unchecked(-(long)value);
+            }
+            else
+            {
+                return false;
+            }
+
+            return true;
         }
 
         public override string ToString()

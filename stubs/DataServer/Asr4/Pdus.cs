@@ -16,6 +16,8 @@ namespace GenTool_CsDataServerDomAsr4.Iface
         ePending,
         eTriggered,
         eTriggeredOnChange,
+        eTriggeredOnChangeWithoutRepetition,
+        eTriggeredWithoutRepetition,
     }
 
     public enum TriggerMode

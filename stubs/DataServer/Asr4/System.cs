@@ -149,6 +149,14 @@ namespace GenTool_CsDataServerDomAsr4.Iface
     {
     }
 
+    public interface IQueuedSenderComSpec : ISenderComSpec
+    {
+    }
+
+    public interface IQueuedReceiverComSpec : IReceiverComSpec
+    {
+    }
+
     public interface ISenderComSpec : IPPortComSpec
     {
         IVariableDataPrototype_Ref DataElement { get; }
@@ -280,6 +288,8 @@ namespace GenTool_CsDataServerDomAsr4.Iface
         void VisitSenderReceiverInterface(ISenderReceiverInterface obj);
         void VisitNonqueuedSenderComSpec(INonqueuedSenderComSpec obj);
         void VisitNonqueuedReceiverComSpec(INonqueuedReceiverComSpec obj);
+        void VisitQueuedSenderComSpec(IQueuedSenderComSpec obj);
+        void VisitQueuedReceiverComSpec(IQueuedReceiverComSpec obj);
         void VisitGateway(IGateway obj);
         void VisitFrameMapping(IFrameMapping obj);
         void VisitIPduMapping(IIPduMapping obj);
@@ -318,6 +328,8 @@ namespace GenTool_CsDataServerDomAsr4.Model
         public virtual void VisitSenderReceiverInterface(ISenderReceiverInterface obj) { }
         public virtual void VisitNonqueuedSenderComSpec(INonqueuedSenderComSpec obj) { }
         public virtual void VisitNonqueuedReceiverComSpec(INonqueuedReceiverComSpec obj) { }
+        public virtual void VisitQueuedSenderComSpec(IQueuedSenderComSpec obj) { }
+        public virtual void VisitQueuedReceiverComSpec(IQueuedReceiverComSpec obj) { }
         public virtual void VisitGateway(IGateway obj) { }
         public virtual void VisitFrameMapping(IFrameMapping obj) { }
         public virtual void VisitIPduMapping(IIPduMapping obj) { }
@@ -512,6 +524,16 @@ namespace GenTool_CsDataServerDomAsr4.Model
     public class VNonqueuedReceiverComSpec : VReceiverComSpec, INonqueuedReceiverComSpec
     {
         public override void Accept(IARObjectVisitor visitor) { visitor.VisitNonqueuedReceiverComSpec(this); }
+    }
+
+    public class VQueuedSenderComSpec : VSenderComSpec, IQueuedSenderComSpec
+    {
+        public override void Accept(IARObjectVisitor visitor) { visitor.VisitQueuedSenderComSpec(this); }
+    }
+
+    public class VQueuedReceiverComSpec : VReceiverComSpec, IQueuedReceiverComSpec
+    {
+        public override void Accept(IARObjectVisitor visitor) { visitor.VisitQueuedReceiverComSpec(this); }
     }
 
     /// <summary>Read only for its ports (PORTS), which data mappings reference.</summary>

@@ -24,9 +24,9 @@ namespace GenTool_CsDataServerDomAsr4.Iface
 
     public enum RunMode
     {
-        [XmlEnum("CONTINUOUS-RUNNING")]
+        [XmlEnum("RUN-CONTINUOUS")]
         CONTINOUS,
-        [XmlEnum("SINGLE-RUN")]
+        [XmlEnum("RUN-ONCE")]
         ONCE,
     }
 

@@ -8,7 +8,7 @@ namespace GenTool_CsDataServerDomAsr4.Iface
     {
         [XmlEnum("EXTENDED")]
         eCANADDRESSINGFORMATTYPEEXTENDED,
-        [XmlEnum("NORMAL")]
+        [XmlEnum("STANDARD")]
         eCANADDRESSINGFORMATTYPENORMAL,
         eCANADDRESSINGFORMATTYPEBASE,
     }
