@@ -316,9 +316,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
 			{
 				if (swBaseType4.Category.Equals("FIXED_LENGTH", System.StringComparison.InvariantCultureIgnoreCase))
 				{
-					// A direct cast is used, so a size definition of the other kind makes this
-					// throw instead of yielding null.
-					IBaseTypeAbsSize baseTypeAbsSize = (IBaseTypeAbsSize)baseTypeDirectDefinition4.BaseTypeSizeDefintionType;
+					IBaseTypeAbsSize baseTypeAbsSize = baseTypeDirectDefinition4.BaseTypeSizeDefintionType as IBaseTypeAbsSize;
 					if (baseTypeAbsSize != null && baseTypeAbsSize.BaseTypeSizeSpecified)
 					{
 						// The size is taken in bits, as the method's return description states.
@@ -333,9 +331,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
 				}
 				else if (swBaseType4.Category.Equals("VARIABLE_LENGTH", System.StringComparison.InvariantCultureIgnoreCase))
 				{
-					// As above, a size definition that is not a max-size kind makes this cast
-					// throw.
-					IBaseTypeMaxSize baseTypeMaxSize = (IBaseTypeMaxSize)baseTypeDirectDefinition4.BaseTypeSizeDefintionType;
+					IBaseTypeMaxSize baseTypeMaxSize = baseTypeDirectDefinition4.BaseTypeSizeDefintionType as IBaseTypeMaxSize;
 					if (baseTypeMaxSize != null && baseTypeMaxSize.MaxBaseTypeSizeSpecified)
 					{
 						return baseTypeMaxSize.MaxBaseTypeSize.UnsignedValue;

@@ -18,11 +18,12 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         public static void Check(ReferenceContentType from, IIdentifiable to, AutosarModel model)
         {
             // Each call appends one FIBEX element reference to the system; duplicates are not
-            // checked.
+            // checked. LIN slave ECU instances are left out, since they are removed after the checks.
             ISystem system = from.Object3 as ISystem;
             IFibexElement fibexElement = to as IFibexElement;
 
-            if ((system != null) && (fibexElement != null) && typeof(IFibexElement).IsAssignableFrom(from.TargetType))
+            if ((system != null) && (fibexElement != null) && typeof(IFibexElement).IsAssignableFrom(from.TargetType)
+                && !(to is IEcuInstance ecu && model.IsLinSlave(ecu)))
             {
                 IFibexElement_Ref fibexElementRef = system.AddNewFibexElement();
                 fibexElementRef.Object = fibexElement;

@@ -343,8 +343,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         }
 
         /// <summary>
-        /// Every real type created here allows NaN. The name check and cache entry work as in
-        /// CreateIntegerType.
+        /// Every real type created here allows NaN. The cache entry, keyed by the signal's path,
+        /// works as in CreateIntegerType.
         /// </summary>
         private static IRealType CreateRealType(AutosarModel model, ISystemSignal systemSignal3, RealTypeEncodingEnum encoding)
         {

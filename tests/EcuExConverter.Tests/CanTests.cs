@@ -14,11 +14,6 @@ namespace Vector.VelroNo.EcuExConverter.Tests
 
         private const string Channel = "/Net/Can1/Ch1";
 
-        private static string[] Refs(XElement element, string container)
-        {
-            return element.Element(Ns + container).Elements().Select(item => item.Value).ToArray();
-        }
-
         [Fact]
         public void CanClusterKeepsProtocolSpeedInBitPerSecondAndChannel()
         {
@@ -40,23 +35,23 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Equal("291", frameTriggering.Element(Ns + "IDENTIFIER").Value);
             Assert.Equal("EXTENDED", frameTriggering.Element(Ns + "CAN-ADDRESSING-MODE").Value);
             Assert.Equal("/Net/F1", frameTriggering.Element(Ns + "FRAME-REF").Value);
-            Assert.Equal(new[] { "/Net/Ecu1/Conn1/FP1" }, Refs(frameTriggering, "FRAME-PORT-REFS"));
-            Assert.Equal(new[] { Channel + "/PT1" }, Refs(frameTriggering, "I-PDU-TRIGGERING-REFS"));
+            Assert.Equal(new[] { "/Net/Ecu1/Conn1/FP1" }, Conversion.Refs(frameTriggering, "FRAME-PORT-REFS"));
+            Assert.Equal(new[] { Channel + "/PT1" }, Conversion.Refs(frameTriggering, "I-PDU-TRIGGERING-REFS"));
 
             // "st" + MD5 of "<triggering>_<signal>"
             string s2 = Channel + "/sta5d3a5a34895ee03e78dfec0eaa07924";
             XElement pduTriggering = run.Find(Channel + "/PT1");
             Assert.Equal("/Net/P1", pduTriggering.Element(Ns + "I-PDU-REF").Value);
-            Assert.Equal(new[] { "/Net/Ecu1/Conn1/IP1" }, Refs(pduTriggering, "I-PDU-PORT-REFS"));
-            string[] signalTriggerings = Refs(pduTriggering, "I-SIGNAL-TRIGGERING-REFS");
+            Assert.Equal(new[] { "/Net/Ecu1/Conn1/IP1" }, Conversion.Refs(pduTriggering, "I-PDU-PORT-REFS"));
+            string[] signalTriggerings = Conversion.Refs(pduTriggering, "I-SIGNAL-TRIGGERING-REFS");
             Assert.Equal(3, signalTriggerings.Length);
             Assert.Contains(Channel + "/ST1", signalTriggerings);
             Assert.Contains(s2, signalTriggerings);
 
             Assert.Equal("/Net/S1", run.Value(Channel + "/ST1", "SIGNAL-REF"));
-            Assert.Equal(new[] { "/Net/Ecu1/Conn1/SP1" }, Refs(run.Find(Channel + "/ST1"), "I-SIGNAL-PORT-REFS"));
+            Assert.Equal(new[] { "/Net/Ecu1/Conn1/SP1" }, Conversion.Refs(run.Find(Channel + "/ST1"), "I-SIGNAL-PORT-REFS"));
             Assert.Equal("/Net/S2", run.Value(s2, "SIGNAL-REF"));
-            Assert.Equal(new[] { "/Net/Ecu1/Conn1/SP1" }, Refs(run.Find(s2), "I-SIGNAL-PORT-REFS"));
+            Assert.Equal(new[] { "/Net/Ecu1/Conn1/SP1" }, Conversion.Refs(run.Find(s2), "I-SIGNAL-PORT-REFS"));
             Assert.Null(run.Find(Channel + "/STG"));
         }
 
@@ -71,8 +66,8 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Equal("0.01", run.Value("/Net/Ecu1", "COM-PROCESSING-PERIOD"));
             Assert.Equal("0.02", run.Value("/Net/Ecu1", "COM-PROCESSING-PERIOD-RX"));
             Assert.Equal("0.005", run.Value("/Net/Ecu1", "COM-PROCESSING-PERIOD-GW"));
-            Assert.Equal(new[] { "/Net/ComGrp" }, Refs(run.Find("/Net/Ecu1"), "ASSOCIATED-I-PDU-GROUP-REFS"));
-            Assert.Equal(new[] { "/Net/PdurGrp" }, Refs(run.Find("/Net/Ecu1"), "ASSOCIATED-PDUR-I-PDU-GROUP-REFS"));
+            Assert.Equal(new[] { "/Net/ComGrp" }, Conversion.Refs(run.Find("/Net/Ecu1"), "ASSOCIATED-I-PDU-GROUP-REFS"));
+            Assert.Equal(new[] { "/Net/PdurGrp" }, Conversion.Refs(run.Find("/Net/Ecu1"), "ASSOCIATED-PDUR-I-PDU-GROUP-REFS"));
             // Equal Tx and Rx periods give no Rx period of its own.
             Assert.Equal("0.01", run.Value("/Net/Ecu2", "COM-PROCESSING-PERIOD"));
             Assert.Null(run.Value("/Net/Ecu2", "COM-PROCESSING-PERIOD-RX"));
@@ -111,9 +106,9 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Equal("true", tpChannel.Element(Ns + "MULTICAST-ADDRESSING").Value);
             Assert.Equal(Channel + "/Mc", tpChannel.Element(Ns + "MULTICAST-REF").Value);
             Assert.Equal(Channel + "/N1", tpChannel.Element(Ns + "SOURCE-REF").Value);
-            Assert.Equal(new[] { Channel + "/N2" }, Refs(tpChannel, "TARGET-REFS"));
+            Assert.Equal(new[] { Channel + "/N2" }, Conversion.Refs(tpChannel, "TARGET-REFS"));
 
-            Assert.Equal(new[] { "/Net/Ecu1/Conn1" }, Refs(run.Find(Channel + "/N1"), "CONNECTOR-REFS"));
+            Assert.Equal(new[] { "/Net/Ecu1/Conn1" }, Conversion.Refs(run.Find(Channel + "/N1"), "CONNECTOR-REFS"));
             Assert.Equal(Channel + "/A1", run.Value(Channel + "/N1", "TP-ADDRESS-REF"));
             Assert.Equal("3", run.Value(Channel + "/N1", "RX-WFT-MAX"));
             Assert.Equal("0.05", run.Value(Channel + "/N1", "TIMEOUT-AR"));
@@ -128,7 +123,7 @@ namespace Vector.VelroNo.EcuExConverter.Tests
 
             XElement tpChannel = run.Find(Channel).Element(Ns + "TP-CHANNELS").Elements().ElementAt(1);
             Assert.Null(tpChannel.Element(Ns + "SOURCE-REF"));
-            Assert.Equal(new[] { Channel + "/N1" }, Refs(tpChannel, "TARGET-REFS"));
+            Assert.Equal(new[] { Channel + "/N1" }, Conversion.Refs(tpChannel, "TARGET-REFS"));
             Assert.Equal("false", tpChannel.Element(Ns + "MULTICAST-ADDRESSING").Value);
         }
 

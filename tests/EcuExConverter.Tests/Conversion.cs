@@ -24,21 +24,16 @@ namespace Vector.VelroNo.EcuExConverter.Tests
         /// <summary>The error records this run added.</summary>
         public List<ErrorRecordItem> Records { get; private set; }
 
-        public ImportCheck ImportCheck { get; private set; }
-
-        public IDomain Domain { get; private set; }
-
         /// <summary>The AUTOSAR 3 file written.</summary>
         public XDocument Output { get; private set; }
 
         public static Conversion Run(string dataFile)
         {
-            var run = new Conversion { ImportCheck = new ImportCheck() };
+            var run = new Conversion();
             int before = ErrorRecordStore.Instance.Items.Count;
-            var wrapper4 = new DataServer.Autosar4.DataServerWrapper(run.ImportCheck);
+            var wrapper4 = new DataServer.Autosar4.DataServerWrapper(new ImportCheck());
             run.Loaded = wrapper4.Load(Path.Combine("Data", dataFile));
             run.Converted = wrapper4.Convert(out IDomain domain);
-            run.Domain = domain;
             string output = Path.GetFileNameWithoutExtension(dataFile) + ".out.arxml";
             run.Saved = new DataServer.Autosar3.DataServerWrapper().Save(output, domain);
             run.Output = XDocument.Load(output);
@@ -56,6 +51,12 @@ namespace Vector.VelroNo.EcuExConverter.Tests
         public string Value(string path, string tag)
         {
             return Find(path)?.Element(Ns + tag)?.Value;
+        }
+
+        /// <summary>The texts of the items of a container element, such as the paths of a list of references.</summary>
+        public static string[] Refs(XElement element, string container)
+        {
+            return element.Element(Ns + container).Elements().Select(item => item.Value).ToArray();
         }
 
         /// <summary>The records of one id.</summary>

@@ -15,11 +15,6 @@ namespace Vector.VelroNo.EcuExConverter.Tests
     {
         private static readonly XNamespace Ns = Conversion.Ns;
 
-        private static string[] Refs(XElement element, string container)
-        {
-            return element.Element(Ns + container).Elements().Select(item => item.Value).ToArray();
-        }
-
         private static string At(XElement element, params string[] tags)
         {
             foreach (string tag in tags)
@@ -65,7 +60,7 @@ namespace Vector.VelroNo.EcuExConverter.Tests
 
             ErrorRecordItem record = Assert.Single(run.RecordsOf(ErrorId.DataServerLoadNotApplied));
             Assert.Contains("contains already a child object", record.Message);
-            Assert.Single(run.Output.Descendants(Ns + "SYSTEM-SIGNAL"));
+            Assert.Single(run.Output.Descendants(Ns + "SYSTEM-SIGNAL"), element => element.Element(Ns + "SHORT-NAME").Value == "Dup");
         }
 
         // ---- Signals and system signals ----
@@ -79,7 +74,7 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             XElement groupSignal = run.Find("/Sig/DoorGroup_gs").Element(Ns + "SYSTEM-SIGNAL-REF");
             Assert.Equal("/Sig/Door", groupSignal.Value);
             Assert.Equal("SYSTEM-SIGNAL-GROUP", (string)groupSignal.Attribute("DEST"));
-            Assert.Equal(new[] { "/Sig/Speed", "/Sig/Temp" }, Refs(run.Find("/Sig/Door"), "SYSTEM-SIGNAL-REFS"));
+            Assert.Equal(new[] { "/Sig/Speed", "/Sig/Temp" }, Conversion.Refs(run.Find("/Sig/Door"), "SYSTEM-SIGNAL-REFS"));
             // SD "SignalLength" in the ADMIN-DATA, no I-SIGNAL
             Assert.Equal("12", run.Value("/Sig/Counter", "LENGTH"));
         }
@@ -141,6 +136,17 @@ namespace Vector.VelroNo.EcuExConverter.Tests
 
             Assert.Equal("4", run.Value("/Sig/Plain", "LENGTH"));
             Assert.Null(run.Value("/Sig/Plain", "DATA-TYPE-REF"));
+        }
+
+        [Fact]
+        public void FixedLengthBaseTypeWithMaxSizeIsRecordedAndConversionGoesOn()
+        {
+            Conversion run = Conversion.Run("signals-errors.arxml");
+
+            Assert.True(run.Converted && run.Saved);
+            ErrorRecordItem record = Assert.Single(run.RecordsOf(ErrorId.SwBaseTypeAbsSizeNotSpecified));
+            Assert.Equal("/Err/MaxSized", ((GenTool_CsDataServerDomAsr4.Iface.IIdentifiable)record.Related).AsrPath);
+            Assert.NotNull(run.Find("/Err/Sized"));
         }
 
         [Fact]
@@ -245,10 +251,10 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Equal("I-PDU-GROUP", groupA.Name.LocalName);
             Assert.Equal("OUT", At(groupA, "COMMUNICATION-DIRECTION"));
             Assert.Equal("Normal", At(groupA, "COMMUNICATION-MODE"));
-            Assert.Equal(new[] { "/Com/Pdu1", "/Com/Pdu2" }, Refs(groupA, "I-PDU-REFS"));
-            Assert.Equal(new[] { "/Com/GroupB" }, Refs(groupA, "CONTAINED-I-PDU-GROUPS-REFS"));
+            Assert.Equal(new[] { "/Com/Pdu1", "/Com/Pdu2" }, Conversion.Refs(groupA, "I-PDU-REFS"));
+            Assert.Equal(new[] { "/Com/GroupB" }, Conversion.Refs(groupA, "CONTAINED-I-PDU-GROUPS-REFS"));
             Assert.Equal("IN", run.Value("/Com/GroupB", "COMMUNICATION-DIRECTION"));
-            Assert.Equal(new[] { "/Com/Can/Channel/Pdu1Triggering" }, Refs(run.Find("/Com/Pdur"), "I-PDU-REFS"));
+            Assert.Equal(new[] { "/Com/Can/Channel/Pdu1Triggering" }, Conversion.Refs(run.Find("/Com/Pdur"), "I-PDU-REFS"));
         }
 
         // ---- Frames ----
@@ -282,6 +288,7 @@ namespace Vector.VelroNo.EcuExConverter.Tests
 
             Assert.Single(run.RecordsOf(ErrorId.ConversionIssue3));
             Assert.Equal("/Err/Pdu", run.Value("/Err/Frame/Opaque", "PDU-REF"));
+            Assert.Null(run.Value("/Err/Frame/Opaque", "PACKING-BYTE-ORDER"));
         }
 
         // ---- References ----
@@ -298,10 +305,21 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Contains(missing, message => message.Contains("/Err/Missing "));
             Assert.Contains(missing, message => message.Contains("/Err/MissingPdu"));
             Assert.Null(run.Value("/Err/Lost", "SYSTEM-SIGNAL-REF"));
-            Assert.Equal(new[] { "/Err/Pdu" }, Refs(run.Find("/Err/Group"), "I-PDU-REFS"));
+            Assert.Equal(new[] { "/Err/Pdu" }, Conversion.Refs(run.Find("/Err/Group"), "I-PDU-REFS"));
         }
 
         // ---- Save ----
+
+        [Fact]
+        public void PackageAndSubPackageKeepTheirDescriptionsOnceAndElementsComeFirst()
+        {
+            Conversion run = Conversion.Run("signals.arxml");
+
+            XElement other = run.Find("/Other");
+            Assert.Equal(new[] { "Other signals", "Andere Signale" }, other.Element(Ns + "DESC").Elements().Select(item => item.Value));
+            Assert.Equal(new[] { "Kept for later" }, run.Find("/Other/Spare").Element(Ns + "DESC").Elements().Select(item => item.Value));
+            Assert.True(other.Element(Ns + "ELEMENTS").IsBefore(other.Element(Ns + "SUB-PACKAGES")));
+        }
 
         [Fact]
         public void SavedFileHoldsPackagesAndReferencePathsInTheCurrentFolder()

@@ -121,13 +121,6 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Equal("OUT", run.Value("/Fr/Ecu1/Conn1/FramePort1", "COMMUNICATION-DIRECTION"));
             Assert.Equal("true", connector.Element(Ns + "WAKE-UP-CHANNEL").Value);
             Assert.Null(run.Value("/Fr/Ecu1/Conn2", "CHANNEL-REF"));
-        }
-
-        [Fact]
-        public void ConnectorKeepsAWakeUpChannelThatIsFalse()
-        {
-            Conversion run = Conversion.Run("flexray.arxml");
-
             Assert.Equal("false", run.Value("/Fr/Ecu1/Conn2", "WAKE-UP-CHANNEL"));
         }
 

@@ -16,11 +16,6 @@ namespace Vector.VelroNo.EcuExConverter.Tests
 
         private const string Channel = Cluster + "/LinChannel";
 
-        private static string[] Refs(XElement element, string container)
-        {
-            return element.Element(Ns + container).Elements().Select(item => item.Value).ToArray();
-        }
-
         private static XElement[] Children(XElement element, string container, string tag)
         {
             return element.Element(Ns + container).Elements(Ns + tag).ToArray();
@@ -37,7 +32,7 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Equal("19000", run.Value(Cluster, "SPEED"));
             Assert.Equal("PHYSICAL-CHANNEL", run.Find(Channel).Name.LocalName);
             Assert.Equal("/Lin/MasterPdu", run.Value(Channel + "/MasterPduTr", "I-PDU-REF"));
-            Assert.Equal(new[] { Channel + "/LevelTr" }, Refs(run.Find(Channel + "/MasterPduTr"), "I-SIGNAL-TRIGGERING-REFS"));
+            Assert.Equal(new[] { Channel + "/LevelTr" }, Conversion.Refs(run.Find(Channel + "/MasterPduTr"), "I-SIGNAL-TRIGGERING-REFS"));
             Assert.Equal("/Lin/LevelSignal", run.Value(Channel + "/LevelTr", "SIGNAL-REF"));
             Assert.Equal(Channel, run.Value("/Lin/Master/MasterConn", "CHANNEL-REF"));
         }
@@ -52,8 +47,8 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Equal("16", master.Element(Ns + "IDENTIFIER").Value);
             Assert.Equal("ENHANCED", master.Element(Ns + "CHECKSUM-TYPE").Value);
             Assert.Equal("/Lin/MasterFrame", master.Element(Ns + "FRAME-REF").Value);
-            Assert.Equal(new[] { Channel + "/MasterPduTr" }, Refs(master, "I-PDU-TRIGGERING-REFS"));
-            Assert.Equal(new[] { "/Lin/Master/MasterConn/MasterFramePort" }, Refs(master, "FRAME-PORT-REFS"));
+            Assert.Equal(new[] { Channel + "/MasterPduTr" }, Conversion.Refs(master, "I-PDU-TRIGGERING-REFS"));
+            Assert.Equal(new[] { "/Lin/Master/MasterConn/MasterFramePort" }, Conversion.Refs(master, "FRAME-PORT-REFS"));
 
             // CLASSIC is the enum's default: it is written only because its Specified flag is set.
             Assert.Equal("CLASSIC", run.Value(Channel + "/SlaveFrameTr", "CHECKSUM-TYPE"));
@@ -71,12 +66,12 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             XElement sporadic = run.Find("/Lin/SporadicFrame");
             Assert.Equal("SUBSTITUTION-FRAME", sporadic.Name.LocalName);
             Assert.Equal("FRAME-DYNAMIC-SUBSTITUTION-BY-ID", sporadic.Element(Ns + "SUBSTITUTION-TYPE").Value);
-            Assert.Equal(new[] { "/Lin/MasterFrame" }, Refs(sporadic, "FRAME-REFS"));
+            Assert.Equal(new[] { "/Lin/MasterFrame" }, Conversion.Refs(sporadic, "FRAME-REFS"));
 
             XElement eventTriggered = run.Find("/Lin/EventFrame");
             Assert.Equal("SUBSTITUTION-FRAME", eventTriggered.Name.LocalName);
             Assert.Equal("NOMINAL", eventTriggered.Element(Ns + "SUBSTITUTION-TYPE").Value);
-            Assert.Equal(new[] { "/Lin/SlaveFrame" }, Refs(eventTriggered, "FRAME-REFS"));
+            Assert.Equal(new[] { "/Lin/SlaveFrame" }, Conversion.Refs(eventTriggered, "FRAME-REFS"));
         }
 
         [Fact]
@@ -115,17 +110,11 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Equal("/Lin/Master/MasterCtrl", connector.Element(Ns + "COMM-CONTROLLER-REF").Value);
 
             Assert.Null(run.Find("/Lin/Slave"));
-            // The channel's links to the slave connectors are not recorded, so none is left unresolved.
-            Assert.Empty(run.RecordsOf(ErrorId.EEC_GUI_EcuParamTrans_25));
-        }
-
-        [Fact]
-        public void EcuWithTwoLinSlaveControllersIsRemoved()
-        {
-            Conversion run = Conversion.Run("lin.arxml");
-
-            Assert.True(run.Converted);
             Assert.Null(run.Find("/Lin/TwinSlave"));
+            // The channel's links to the slave connectors are not recorded, so none is left unresolved,
+            // and the system refers to the master alone.
+            Assert.Empty(run.RecordsOf(ErrorId.EEC_GUI_EcuParamTrans_25));
+            Assert.Equal(new[] { "/Lin/Master" }, Conversion.Refs(run.Find("/Lin/LinSystem"), "FIBEX-ELEMENT-REFS"));
         }
 
         [Fact]
@@ -135,7 +124,7 @@ namespace Vector.VelroNo.EcuExConverter.Tests
 
             XElement tpChannel = Children(run.Find(Channel), "TP-CHANNELS", "LIN-TP-CHANNEL")[0];
             Assert.Equal(Channel + "/MasterNode", tpChannel.Element(Ns + "SOURCE-REF").Value);
-            Assert.Equal(new[] { Channel + "/SlaveNode" }, Refs(tpChannel, "TARGET-REFS"));
+            Assert.Equal(new[] { Channel + "/SlaveNode" }, Conversion.Refs(tpChannel, "TARGET-REFS"));
             Assert.Equal("/Lin/DiagSdu", tpChannel.Element(Ns + "LIN-TP-N-SDU-REF").Value);
             Assert.Equal("/Lin/TpData", tpChannel.Element(Ns + "DATA-PDU-REF").Value);
             Assert.Equal("/Lin/TpFlow", tpChannel.Element(Ns + "FLOW-CONTROL-REF").Value);
@@ -156,7 +145,7 @@ namespace Vector.VelroNo.EcuExConverter.Tests
 
             XElement tpChannel = Children(run.Find(Channel), "TP-CHANNELS", "LIN-TP-CHANNEL")[1];
             Assert.Equal(Channel + "/SlaveNode", tpChannel.Element(Ns + "SOURCE-REF").Value);
-            Assert.Equal(new[] { Channel + "/MasterNode" }, Refs(tpChannel, "TARGET-REFS"));
+            Assert.Equal(new[] { Channel + "/MasterNode" }, Conversion.Refs(tpChannel, "TARGET-REFS"));
             Assert.Equal(Channel + "/BroadcastAddr", tpChannel.Element(Ns + "MULTICAST-REF").Value);
 
             // Nodes and the multicast address are created once per channel.

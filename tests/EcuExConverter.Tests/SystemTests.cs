@@ -13,16 +13,8 @@ namespace Vector.VelroNo.EcuExConverter.Tests
     {
         private static readonly XNamespace Ns = Conversion.Ns;
 
-        /// <summary>
-        /// The mapping file is converted once: data types are named "signal_Type" and the patcher
-        /// caches those names for the whole process, so a second run would create none.
-        /// </summary>
+        /// <summary>The mapping file is converted once for the tests that read it.</summary>
         private static readonly Lazy<Conversion> Mapping = new Lazy<Conversion>(() => Conversion.Run("system-mapping.arxml"));
-
-        private static string[] Refs(XElement element, string container)
-        {
-            return element.Element(Ns + container).Elements().Select(item => item.Value).ToArray();
-        }
 
         /// <summary>The data type written for a system signal of the mapping file, or null.</summary>
         private static XElement DataType(string signal)
@@ -85,7 +77,7 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Equal("PROFILE_01", profile.Element(Ns + "CATEGORY").Value);
             Assert.Equal("8", profile.Element(Ns + "COUNTER-OFFSET").Value);
             Assert.Equal("0", profile.Element(Ns + "CRC-OFFSET").Value);
-            Assert.Equal(new[] { "17", "18" }, Refs(profile, "DATA-IDS"));
+            Assert.Equal(new[] { "17", "18" }, Conversion.Refs(profile, "DATA-IDS"));
             Assert.Equal("0", profile.Element(Ns + "DATA-ID-MODE").Value);
             Assert.Equal("64", profile.Element(Ns + "DATA-LENGTH").Value);
             Assert.Equal("2", profile.Element(Ns + "MAX-DELTA-COUNTER-INIT").Value);
@@ -104,7 +96,7 @@ namespace Vector.VelroNo.EcuExConverter.Tests
 
             Assert.Equal("1.2.0", run.Value("/Sys/Car", "ECU-EXTRACT-VERSION"));
             Assert.Equal("3.0.1", run.Value("/Sys/Car", "SYSTEM-VERSION"));
-            Assert.Equal(new[] { "/Sys/Gw", "/Sys/Group_gs", "/Sys/Rpm" }, Refs(run.Find("/Sys/Car"), "FIBEX-ELEMENT-REFS"));
+            Assert.Equal(new[] { "/Sys/Gw", "/Sys/Group_gs", "/Sys/Rpm" }, Conversion.Refs(run.Find("/Sys/Car"), "FIBEX-ELEMENT-REFS"));
         }
 
         [Fact]

@@ -67,17 +67,19 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
             PduToFrameMapping3.UpdateIndicationBitPosition.UnsignedValue = obj.UpdateIndicationBitPosition.UnsignedValue;
          }
 
-         // This mapping, unlike the signal mapping, marks byte order as specified even for an
-         // opaque source, where it only records a conversion error and assigns no order.
+         // Byte order is marked as specified only for the two orders AUTOSAR 3 can hold; an opaque
+         // source only records a conversion error.
          if (obj.PackingByteOrderSpecified)
          {
             switch (obj.PackingByteOrder)
             {
                case ByteOrderEnum4.eMostSignificantByteFirst:
                   PduToFrameMapping3.PackingByteOrder = ByteOrderEnum3.eBig;
+                  PduToFrameMapping3.PackingByteOrderSpecified = true;
                   break;
                case ByteOrderEnum4.eMostSignificantByteLast:
                   PduToFrameMapping3.PackingByteOrder = ByteOrderEnum3.eLittle;
+                  PduToFrameMapping3.PackingByteOrderSpecified = true;
                   break;
                case ByteOrderEnum4.eOpaque:
                   var errorMessage = new System.Text.StringBuilder();
@@ -87,7 +89,6 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                   ErrorRecordStore.Instance.AddItem(ErrorRecordItemFactory.Error(ErrorId.ConversionIssue3, errorMessage.ToString(), obj));
                   break;
             }
-            PduToFrameMapping3.PackingByteOrderSpecified = true;
          }
 
          if (obj.PduSpecified)

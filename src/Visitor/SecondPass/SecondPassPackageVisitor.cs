@@ -39,10 +39,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
 		/// <param name="obj">Model object for <see cref="ARPackage"/>.</param>
 		public override void VisitARPackage(DomIface4.IARPackage obj)
 		{
-			VisitIdentifiable(obj);
-
-			// Later steps write into the target as a package, so a different target type stops the
-			// visit after the identifiable data.
+			// The first pass copied the package's name and description. Later steps write into the
+			// target as a package, so a different target type stops the visit.
 			if (!(Element is DomIface3.IARPackage))
 			{
 				return;
