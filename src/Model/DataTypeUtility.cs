@@ -85,7 +85,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
 		/// <param name="applicationArrayDataType">Data type of data prototype.</param>
 		static private void HandleMappingToArrayType(AutosarModel model, ISystemSignal systemSignal3, IApplicationArrayDataType applicationArrayDataType)
 		{
-			// An array without an element, or an element without a type, is skipped silently.
+			// An array without an element, an element without a type, or a primitive element type
+			// without data definition properties is skipped silently.
 			if (applicationArrayDataType.ElementSpecified)
 			{
 				IApplicationCompositeElementDataPrototype applicationCompositeElementDataPrototype = applicationArrayDataType.Element;
@@ -98,7 +99,10 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
 					{
 						// Only the element's value limits are used, so the signal gets the type of
 						// a single element, not of the whole array.
-						ExtractPrimitiveDataTypeProps(model, systemSignal3, applicationPrimitiveDataType);
+						if (applicationPrimitiveDataType.SwDataDefPropsSpecified)
+						{
+							ExtractPrimitiveDataTypeProps(model, systemSignal3, applicationPrimitiveDataType);
+						}
 					}
 					else
 					{

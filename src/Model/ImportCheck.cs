@@ -211,10 +211,10 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
                     }
                     else
                     {
-                        // This branch is also reached when the origin is null, in which case
-                        // building the message dereferences null.
+                        // This branch is also reached when the origin is null; the message then
+                        // names no type.
                         StringBuilder message = new StringBuilder();
-                        message.AppendFormat("No checker found for {0}", reference.Object3.GetType().FullName);
+                        message.AppendFormat("No checker found for {0}", reference.Object3?.GetType().FullName);
                         ErrorRecordItemFactory.Fatal(ErrorId.EEC_GUI_EcuParamTrans_24, message.ToString(), null);
                     }
                 }
@@ -261,12 +261,15 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         internal bool AddReferrable(IIdentifiable element, string referrableName)
         {
             // A second element under the same path is rejected and reported, and the first
-            // registration stays in place.
+            // registration stays in place; the same element registered again is not reported.
             if (Model.Referrables.ContainsKey(referrableName))
             {
                 StringBuilder message = new StringBuilder();
                 message.AppendFormat("Item {0} was already processed", referrableName);
-                ErrorRecordItemFactory.Error(ErrorId.Ecuc_EIT_WriterGeneratorTask_0000, message.ToString(), null);
+                if (Model.Referrables[referrableName] != element)
+                {
+                    ErrorRecordStore.Instance.AddItem(ErrorRecordItemFactory.Error(ErrorId.Ecuc_EIT_WriterGeneratorTask_0000, message.ToString(), null));
+                }
                 return false;
             }
 

@@ -114,6 +114,14 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Equal("0.05", run.Value(Channel + "/N1", "TIMEOUT-AR"));
             Assert.Equal("241", run.Value(Channel + "/A1", "TP-ADDRESS"));
             Assert.Equal("223", run.Value(Channel + "/Mc", "TP-ADDRESS"));
+
+            // A node on another channel with the same address, and the same multicast address,
+            // get them on their own channel.
+            XElement tpChannel2 = run.Find("/Net/Can2/Ch2").Element(Ns + "TP-CHANNELS").Elements().Single();
+            Assert.Equal("/Net/Can2/Ch2/Mc", tpChannel2.Element(Ns + "MULTICAST-REF").Value);
+            Assert.Equal("/Net/Can2/Ch2/A1", run.Value("/Net/Can2/Ch2/N3", "TP-ADDRESS-REF"));
+            Assert.Equal("241", run.Value("/Net/Can2/Ch2/A1", "TP-ADDRESS"));
+            Assert.Equal("223", run.Value("/Net/Can2/Ch2/Mc", "TP-ADDRESS"));
         }
 
         [Fact]
@@ -150,6 +158,9 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Equal("8", run.Value("/Net/NmPdu1", "NM-CBV-POSITION"));
             Assert.Equal("0", run.Value("/Net/NmPdu1", "NM-NID-POSITION"));
             Assert.Equal("6", run.Value("/Net/NmPdu1", "NM-USER-DATA-LENGTH"));
+            // The NM PDU of the second cluster takes that cluster's values.
+            Assert.Equal("0", run.Value("/Net/NmPdu2", "NM-CBV-POSITION"));
+            Assert.Equal("4", run.Value("/Net/NmPdu2", "NM-USER-DATA-LENGTH"));
         }
 
         [Fact]
@@ -170,6 +181,8 @@ namespace Vector.VelroNo.EcuExConverter.Tests
 
             Assert.True(run.Converted);
             Assert.Equal("/Err/Can/Ch", run.Value("/Err/Ecu/Conn", "CHANNEL-REF"));
+            // A PDU triggering skips a signal triggering ref that does not resolve.
+            Assert.Equal("/Err/NmPdu", run.Value("/Err/Can/Ch/PT", "I-PDU-REF"));
         }
     }
 }

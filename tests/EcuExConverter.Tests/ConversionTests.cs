@@ -204,6 +204,10 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Equal("-5", At(condition, "DATA-FILTER", "NEW-IS-WITHIN", "MIN"));
             Assert.Equal("10", At(condition, "DATA-FILTER", "NEW-IS-WITHIN", "MAX"));
             Assert.Equal("/Com/Pdu1/SpeedMapping", At(condition, "SIGNAL-IN-I-PDU-REF"));
+            // A condition without a data filter keeps its signal reference.
+            XElement unfiltered = declaration.Element(Ns + "TRANSMISSION-MODE-CONDITIONS").Elements().ElementAt(1);
+            Assert.Null(unfiltered.Element(Ns + "DATA-FILTER"));
+            Assert.Equal("/Com/Pdu1/SpeedMapping", At(unfiltered, "SIGNAL-IN-I-PDU-REF"));
             Assert.NotNull(declaration.Element(Ns + "TRANSMISSION-MODE-FALSE-TIMING"));
         }
 

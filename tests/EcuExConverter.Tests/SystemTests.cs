@@ -158,6 +158,8 @@ namespace Vector.VelroNo.EcuExConverter.Tests
             Assert.Contains("/Map/MapTextNoLen", Assert.Single(run.RecordsOf(ErrorId.SystemSignalsLengthEmpty)).Message);
             Assert.Null(DataType("MapAxis"));
             Assert.Null(DataType("MapArrRec"));
+            // An array whose element type has no data definition properties gives no type either.
+            Assert.Null(DataType("MapArrBool"));
             Assert.Null(DataType("MapTextNoLen"));
         }
     }

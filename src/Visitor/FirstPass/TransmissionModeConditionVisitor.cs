@@ -220,18 +220,18 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                     // leaves the target filter unset.
                     TransmissionModeCondition3.DataFilterSpecified = true;
                 }
-                #region Manual ISignalInIPdu
-                // <element Name="I-SIGNAL-IN-I-PDU" V4Name="ISignalInIPdu" Minimum="0" Maximum="1" Category="Reference">
-                if (obj.ISignalInIPduSpecified)
-                {
-                    // Only the reference path is recorded here. It is resolved to the
-                    // signal-to-PDU mapping later, once every target object exists, and
-                    // TransmissionModeCondition3 is given as the object that owns the reference.
-                    ImportCheck.AddReference(obj.ISignalInIPdu.Value, typeof(Iface.IISignalToIPduMapping), (Iface.IARObject)TransmissionModeCondition3);
-                }
-                #endregion
             }
             #endregion DataFilter
+            #region Manual ISignalInIPdu
+            // <element Name="I-SIGNAL-IN-I-PDU" V4Name="ISignalInIPdu" Minimum="0" Maximum="1" Category="Reference">
+            if (obj.ISignalInIPduSpecified)
+            {
+                // Only the reference path is recorded here. It is resolved to the
+                // signal-to-PDU mapping later, once every target object exists, and
+                // TransmissionModeCondition3 is given as the object that owns the reference.
+                ImportCheck.AddReference(obj.ISignalInIPdu.Value, typeof(Iface.IISignalToIPduMapping), (Iface.IARObject)TransmissionModeCondition3);
+            }
+            #endregion
         }
     }
 }

@@ -41,7 +41,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                     IISignalTriggering iSignalTriggering = iSignalTriggeringRefConditional.ISignalTriggering.Object;
                     // A triggering of a signal group has no single counterpart in the target
                     // model. Instead it is recorded as one reference per member signal.
-                    if (iSignalTriggering.ISignalGroupSpecified)
+                    if (iSignalTriggering != null && iSignalTriggering.ISignalGroupSpecified)
                     {
                         IISignalGroup iSignalGroup = iSignalTriggering.ISignalGroup.Object;
                         // Owner is cast with "as" and is then dereferenced for every group member.
@@ -66,8 +66,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                     }
                     else
                     {
-                        // iSignalTriggering was already dereferenced at the group check above, so
-                        // by the time this runs it is non-null.
+                        // A triggering reference that does not resolve is skipped.
                         if (iSignalTriggering != null)
                         {
                             ImportCheck.AddReference(iSignalTriggering.AsrPath, typeof(Asr3.IISignalTriggering), PduTriggering3, obj);

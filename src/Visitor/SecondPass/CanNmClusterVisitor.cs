@@ -1,3 +1,4 @@
+using System.Linq;
 using Vector.VelroNo.EcuExConverter.DataServer.Model;
 using GenTool_CsDataServerDomAsr.Iface;
 
@@ -42,7 +43,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
         
         /// <summary>
         /// Copies the CAN NM cluster timings onto the mapped CAN cluster of the internal model and
-        /// writes CBV/NID positions and user data length onto every NM PDU in the model. Each value
+        /// writes CBV/NID positions and user data length onto the NM PDUs triggered on it. Each value
         /// is copied only when its source flag is set, so target values that are unset in the
         /// source keep whatever they held before.
         /// </summary>
@@ -100,11 +101,15 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
                     cluster.NmWaitBusSleepTime = obj.NmWaitBusSleepTime;
                 }
                 
-                // Set ECU specific attributes
+                // Set ECU specific attributes on the NM PDUs triggered on a channel of this cluster
                 foreach (System.Collections.Generic.KeyValuePair<string, INmPdu> kvp in ImportCheck.Model.NmPdus)
                 {
                     INmPdu nmPdu = kvp.Value;
-                 
+                    if (!cluster.PhysicalChannelList.Any(channel => channel.IPduTriggeringList.Any(triggering => triggering.IPdu.Object == nmPdu)))
+                    {
+                        continue;
+                    }
+
                     if (obj.NmCbvPositionSpecified)
                     {
                         // The source gives a byte index of 0 or 1, and the target holds a bit

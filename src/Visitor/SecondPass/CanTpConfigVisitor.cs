@@ -247,11 +247,14 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
       if (canTpNode.TpAddressSpecified)
       {
         ICanTpAddress tpadress = canTpNode.TpAddress.Object;
-        // The model tracks source addresses it has already converted, so an address shared by
-        // several nodes becomes only one TP address in the target model.
-        if (!ImportCheck.Model.Contains(tpadress))
+        // The model tracks source addresses it has already converted, and an address shared by
+        // several nodes becomes one TP address on each physical channel it is used on.
+        if (ImportCheck.Model.GetElement(string.Format("{0}/{1}", physicalChannel.AsrPath, tpadress.ShortName)) == null)
         {
-          ImportCheck.Model.AddCanTpAddress(tpadress);
+          if (!ImportCheck.Model.Contains(tpadress))
+          {
+            ImportCheck.Model.AddCanTpAddress(tpadress);
+          }
           GenTool_CsDataServerDomAsr.Iface.ITpAddress dsAdress = physicalChannel.AddNewTpAddress();
           dsAdress.ShortName = tpadress.ShortName;
           // The address must be registered as referrable before the visitor fills it in, so that
@@ -284,8 +287,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
       if (dsReciever != null)
       {
         builder = new StringBuilder();
-        // The address is expected under the same channel as the node, even if it was first created
-        // on another channel.
+        // The address is expected under the same channel as the node, where the node's handling
+        // created it.
         builder.AppendFormat("{0}/{1}", physicalChannel.AsrPath, canTpAddress.ShortName);
         ImportCheck.AddReference(builder.ToString(), typeof(GenTool_CsDataServerDomAsr.Iface.ITpAddress), dsReciever);
       }

@@ -158,11 +158,14 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
       {
         CanTpConnectionChannel3.MulticastAddressing = true;
         ICanTpAddress mc = obj.Multicast.Object;
-        // This is the same shared "already converted" check used for node addresses, so a
-        // multicast address that is also a node address is created only once.
-        if (!ImportCheck.Model.Contains(mc))
+        // This is the same check used for node addresses, so a multicast address that is also a
+        // node address is created only once on each physical channel.
+        if (ImportCheck.Model.GetElement(string.Format("{0}/{1}", (Owner as GenTool_CsDataServerDomAsr.Iface.IIdentifiable)?.AsrPath, mc.ShortName)) == null)
         {
-          ImportCheck.Model.AddCanTpAddress(mc);
+          if (!ImportCheck.Model.Contains(mc))
+          {
+            ImportCheck.Model.AddCanTpAddress(mc);
+          }
           // The address is created only when the owner is a physical channel; otherwise it is
           // marked as converted but never built.
           GenTool_CsDataServerDomAsr.Iface.IPhysicalChannel physChannel = Owner as GenTool_CsDataServerDomAsr.Iface.IPhysicalChannel;

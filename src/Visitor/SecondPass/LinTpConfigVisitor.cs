@@ -220,13 +220,13 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
             IARObjectVisitor visitor = new LinTpNodeVisitor(this.ImportCheck, physicalChannel3, linTpNode3);
             linTpNode4.Accept(visitor);
 
-            if (linTpNode4.TpAddressSpecified)
+            // An address shared by two nodes on one channel is created once, with the first node.
+            if (linTpNode4.TpAddressSpecified && ImportCheck.Model.GetElement(string.Format("{0}/{1}", physicalChannel3.AsrPath, linTpNode4.TpAddress.Object.ShortName)) == null)
             {
                 ITpAddress tpAddress4 = linTpNode4.TpAddress.Object;
                 DSI.ITpAddress tpAddress3 = physicalChannel3.AddNewTpAddress();
                 IARObjectVisitor visitor2 = new TpAddressVisitor(this.ImportCheck, physicalChannel3, tpAddress3);
-                // A node's address is copied only together with the node, so an address shared by
-                // two nodes on one channel is created once per node.
+                // A node's address is copied only together with the node.
                 tpAddress4.Accept(visitor2);
             }
         }

@@ -73,10 +73,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
 								flexray3.NmNodeDetectionEnabled = obj.NmNodeDetectionEnabled;
 							}
 
-							// Unlike the CAN branch, this tests the flag's value rather than its
-							// Specified state, so only a true value reaches the FlexRay
-							// controller.
-							if (obj.NmUserDataEnabled)
+							// As in the CAN branch, the flag is copied only when the source
+							// explicitly specifies it.
+							if (obj.NmUserDataEnabledSpecified)
 							{
 								flexray3.NmUserDataEnabledSpecified = true;
 								flexray3.NmUserDataEnabled = obj.NmUserDataEnabled;
