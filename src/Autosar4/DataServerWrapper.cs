@@ -175,10 +175,10 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Autosar4
                 {
                     // The AUTOSAR 3 package copied in the first pass is looked up by the AUTOSAR 4
                     // path. Packages that cannot be found are skipped without a report.
-                    var pkgVis3 = ImportCheck.Model.GetPackage(pkg.AsrPath);
-                    if (null != pkgVis3)
+                    var package3 = ImportCheck.Model.GetPackage(pkg.AsrPath);
+                    if (null != package3)
                     {
-                        var pkgVis = new SecondPassPackageVisitor(ImportCheck, m_autosar3, pkgVis3);
+                        var pkgVis = new SecondPassPackageVisitor(ImportCheck, m_autosar3, package3);
                         pkg.Accept(pkgVis);
                     }
                 }

@@ -93,8 +93,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
 				
 				if (applicationCompositeElementDataPrototype.TypeSpecified)
 				{
-					IApplicationDataType eligibleApplicationDataType = applicationCompositeElementDataPrototype.Type.Object;
-					IApplicationPrimitiveDataType applicationPrimitiveDataType = eligibleApplicationDataType as IApplicationPrimitiveDataType;
+					IApplicationDataType elementDataType = applicationCompositeElementDataPrototype.Type.Object;
+					IApplicationPrimitiveDataType applicationPrimitiveDataType = elementDataType as IApplicationPrimitiveDataType;
 					if(applicationPrimitiveDataType != null)
 					{
 						// Only the element's value limits are used, so the signal gets the type of
@@ -107,8 +107,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
 					else
 					{
 						StringBuilder warningText = new StringBuilder();
-						warningText.AppendFormat("Non-eligible complex data type {0} found in SenderReceiverToSignalMapping", eligibleApplicationDataType.AsrPath);
-						ErrorRecordStore.Instance.AddItem(ErrorRecordItemFactory.Warning(ErrorId.ComplexDataTypesNotSupported, warningText.ToString(), eligibleApplicationDataType));
+						warningText.AppendFormat("Non-eligible complex data type {0} found in SenderReceiverToSignalMapping", elementDataType.AsrPath);
+						ErrorRecordStore.Instance.AddItem(ErrorRecordItemFactory.Warning(ErrorId.ComplexDataTypesNotSupported, warningText.ToString(), elementDataType));
 					}
 				}
 			}
@@ -256,7 +256,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
 						}
 						else
 						{
-							SystemSignalPatcher.CreateRealTypeWithInifiniteBounds(model, systemSignal3, (baseSize == 32) 
+							SystemSignalPatcher.CreateRealTypeWithInfiniteBounds(model, systemSignal3, (baseSize == 32) 
 								? RealTypeEncodingEnum.eIEEE754SinglePrecisionFloatingPointFormat 
 								: RealTypeEncodingEnum.eIEEE754DoublePrecisionFloatingPointFormat);
 						}

@@ -40,8 +40,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
 
             if ((frameTriggering != null) && (framePort != null) && typeof(IFramePort).IsAssignableFrom(from.TargetType))
             {
-                IFramePort_Ref tempSPref = frameTriggering.AddNewFramePort();
-                tempSPref.Object = framePort;
+                IFramePort_Ref framePortRef = frameTriggering.AddNewFramePort();
+                framePortRef.Object = framePort;
             }
         }
     } // class FrameTriggeringChecker

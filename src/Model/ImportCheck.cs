@@ -193,8 +193,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
             // missing target does not stop the pass.
             foreach (ReferenceContentType reference in m_references)
             {
-                IIdentifiable sourceElement;
-                if (Model.Referrables.TryGetValue(reference.Path, out sourceElement))
+                IIdentifiable targetElement;
+                if (Model.Referrables.TryGetValue(reference.Path, out targetElement))
                 {
                     Type checkerType;
                     // The lookup walks up the class hierarchy of the origin, so a subclass uses
@@ -206,7 +206,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
                         MethodInfo checkMethod = checkerType.GetMethod("Check");
                         if (checkMethod != null)
                         {
-                            checkMethod.Invoke(checkerType, new object[3] { reference, sourceElement, Model });
+                            checkMethod.Invoke(checkerType, new object[3] { reference, targetElement, Model });
                         }
                     }
                     else
@@ -326,14 +326,14 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         {
             // The reference is only recorded here; the path is resolved later during the check
             // passes, so targets may be added after their referrers.
-            ReferenceContentType reference3 = new ReferenceContentType();            
-            reference3.TargetType = targetType;
-            reference3.Object3 = origin;
-            reference3.Path = reference;
-            reference3.Role = role;
-            reference3.Object4 = origin4;
+            ReferenceContentType referenceContent = new ReferenceContentType();            
+            referenceContent.TargetType = targetType;
+            referenceContent.Object3 = origin;
+            referenceContent.Path = reference;
+            referenceContent.Role = role;
+            referenceContent.Object4 = origin4;
 
-            m_references.Add(reference3);
+            m_references.Add(referenceContent);
         }
 
     }

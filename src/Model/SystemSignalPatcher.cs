@@ -62,10 +62,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
                         var swDataDefProps = referencedISignal.NetworkRepresentationProps;
                         foreach (var swDataDefPropsVariant in swDataDefProps.SwDataDefPropsVariantList)
                         {
-                            var swDataDefPropsConditional = swDataDefPropsVariant as ISwDataDefPropsConditional;
-                            if (swDataDefPropsConditional != null)
+                            var conditional = swDataDefPropsVariant as ISwDataDefPropsConditional;
+                            if (conditional != null)
                             {
-                                ISwDataDefPropsConditional conditional = swDataDefPropsConditional;
                                 if (conditional.BaseTypeSpecified)
                                 {
                                     var baseType = conditional.BaseType.Object;
@@ -112,11 +111,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
                     var swDataDefProps = referencedISignal.NetworkRepresentationProps;
                     foreach (var swDataDefPropsVariant in swDataDefProps.SwDataDefPropsVariantList)
                     {
-                        var swDataDefPropsConditional = swDataDefPropsVariant as ISwDataDefPropsConditional;
-                        if (swDataDefPropsConditional != null)
+                        var conditional = swDataDefPropsVariant as ISwDataDefPropsConditional;
+                        if (conditional != null)
                         {
-                            ISwDataDefPropsConditional conditional = swDataDefPropsConditional;
-
                             if (conditional.BaseTypeSpecified)
                             {
                                 var baseType = conditional.BaseType.Object;
@@ -176,11 +173,11 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
             model.DataTypeCache.Add(systemSignal3.AsrPath, 1);
             var package = model.GetPackageOfElement(systemSignal3);
             
-            var intType = package.AddNewElementAsBooleanType();
-            intType.ShortName = name.ToString();
+            var booleanType = package.AddNewElementAsBooleanType();
+            booleanType.ShortName = name.ToString();
 
             systemSignal3.DataTypeSpecified = true;
-            systemSignal3.DataType.Object = intType;
+            systemSignal3.DataType.Object = booleanType;
         }
 
         public static void CreateStringType(AutosarModel model, ISystemSignal systemSignal3, ulong length)
@@ -374,7 +371,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         /// <summary>
         /// Both ends are marked INFINITE and no limit values are written.
         /// </summary>
-        public static void CreateRealTypeWithInifiniteBounds(AutosarModel model, ISystemSignal systemSignal3, RealTypeEncodingEnum encoding)
+        public static void CreateRealTypeWithInfiniteBounds(AutosarModel model, ISystemSignal systemSignal3, RealTypeEncodingEnum encoding)
         {
             var realType = CreateRealType(model, systemSignal3, encoding);
             if (realType == null)
