@@ -21,14 +21,14 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
     /// </summary>
     sealed internal class ApplicationEntryVisitor : LinConfigurationEntryVisitor
     {
-        private ILinScheduleTable m_linScheduletable3;
+        private ILinScheduleTable m_linScheduleTable3;
         /// <summary>
         /// Must be set before the visit; while it is null, VisitApplicationEntry adds nothing.
         /// </summary>
-        public ILinScheduleTable LinScheduletable3
+        public ILinScheduleTable LinScheduleTable3
         {
-            get { return m_linScheduletable3; }
-            set { m_linScheduletable3 = value; }
+            get { return m_linScheduleTable3; }
+            set { m_linScheduleTable3 = value; }
         }
 
         public ApplicationEntryVisitor(ImportCheck importCheck, IARObject owner, IRelativelyScheduledTiming element)
@@ -42,10 +42,10 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
                 GenTool_CsDataServerDomAsr4.Iface.ILinFrameTriggering linFrameTrig = frameTriggeringRef.Object;
                 // The newer-model frame triggering is looked up in the older model by its path, so
                 // only triggerings already created there get a timing.
-                IIdentifiable elementx = ImportCheck.Model.GetElement(linFrameTrig.AsrPath);
+                IIdentifiable element = ImportCheck.Model.GetElement(linFrameTrig.AsrPath);
 
-                ILinFrameTriggering linFrameTriggering = elementx as ILinFrameTriggering;
-                if (linFrameTriggering != null && LinScheduletable3 != null)
+                ILinFrameTriggering linFrameTriggering = element as ILinFrameTriggering;
+                if (linFrameTriggering != null && LinScheduleTable3 != null)
                 {
                     // (00020018) 1.9.3 Reimportability workaround for multiple frame trigeringss in one Sheduletable entries mapping.
                     IRelativelyScheduledTiming newRelSchedTiming = linFrameTriggering.AddNewRelativelyScheduledTimingAsRelativelyScheduledTiming();
@@ -69,7 +69,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
                     // The schedule table link is set on every new timing, even when neither delay
                     // nor position was given.
                     newRelSchedTiming.ScheduleTableSpecified = true;
-                    newRelSchedTiming.ScheduleTable.Object = LinScheduletable3;
+                    newRelSchedTiming.ScheduleTable.Object = LinScheduleTable3;
                 }
             }
         }

@@ -186,9 +186,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
           }
         }
 
-        foreach (ICanTpNode_Ref iterator in tpConnection.ReceiverList)
+        foreach (ICanTpNode_Ref receiverRef in tpConnection.ReceiverList)
         {
-          ICanTpNode receiverTpNode = iterator.Object;
+          ICanTpNode receiverTpNode = receiverRef.Object;
           // Repeated here because a connection with no transmitter has not yet created the
           // channel's node dictionary.
           if (!m_nodesOnPhysicalChannel.ContainsKey(dsCPhysicalChannel))
@@ -270,27 +270,27 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
     //---------------------------------------------------------------------
 
     /// <summary>
-    /// Create a reference beween the TpAddress and a CanTpNode via the receiver
+    /// Create a reference between the TpAddress and a CanTpNode (the transmitter or a receiver)
     /// </summary>
-    /// <param name="receiver"></param>
+    /// <param name="canTpNode"></param>
     /// <param name="physicalChannel"></param>
     /// <param name="canTpAddress"></param>
-    private void CreateTpAddressReference(ICanTpNode receiver, GenTool_CsDataServerDomAsr.Iface.IPhysicalChannel physicalChannel, ICanTpAddress canTpAddress)
+    private void CreateTpAddressReference(ICanTpNode canTpNode, GenTool_CsDataServerDomAsr.Iface.IPhysicalChannel physicalChannel, ICanTpAddress canTpAddress)
     {
       StringBuilder builder;
       builder = new StringBuilder();
-      builder.AppendFormat("{0}/{1}", physicalChannel.AsrPath, receiver.ShortName);
+      builder.AppendFormat("{0}/{1}", physicalChannel.AsrPath, canTpNode.ShortName);
       // Only if the node already exists under the channel is the address reference added;
       // otherwise nothing happens.
       GenTool_CsDataServerDomAsr.Iface.IIdentifiable element = ImportCheck.Model.GetElement(builder.ToString());
-      GenTool_CsDataServerDomAsr.Iface.ICanTpNode dsReciever = element as GenTool_CsDataServerDomAsr.Iface.ICanTpNode;
-      if (dsReciever != null)
+      GenTool_CsDataServerDomAsr.Iface.ICanTpNode dsCanTpNode = element as GenTool_CsDataServerDomAsr.Iface.ICanTpNode;
+      if (dsCanTpNode != null)
       {
         builder = new StringBuilder();
         // The address is expected under the same channel as the node, where the node's handling
         // created it.
         builder.AppendFormat("{0}/{1}", physicalChannel.AsrPath, canTpAddress.ShortName);
-        ImportCheck.AddReference(builder.ToString(), typeof(GenTool_CsDataServerDomAsr.Iface.ITpAddress), dsReciever);
+        ImportCheck.AddReference(builder.ToString(), typeof(GenTool_CsDataServerDomAsr.Iface.ITpAddress), dsCanTpNode);
       }
     }
 

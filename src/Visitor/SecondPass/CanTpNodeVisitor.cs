@@ -27,7 +27,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
         public CanTpNodeVisitor(ImportCheck importCheck, DSI.IARObject owner, DSI.ICanTpNode element)
             : base(importCheck, owner, element)
         {
-            CanTpNode3 = element as DSI.ICanTpNode;
+            CanTpNode3 = element;
         }
 
         public override void VisitCanTpNode(GenTool_CsDataServerDomAsr4.Iface.ICanTpNode obj)

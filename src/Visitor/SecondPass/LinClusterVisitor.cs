@@ -30,19 +30,18 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
             {
                 if (linClusterVariant is ILinClusterConditional linClusterContentVariant)
                 {
-                    foreach (IPhysicalChannel physicalChannelVariant in linClusterContentVariant.PhysicalChannelList)
+                    foreach (IPhysicalChannel physicalChannel4 in linClusterContentVariant.PhysicalChannelList)
                     {
-                        GenTool_CsDataServerDomAsr.Iface.IIdentifiable element = this.ImportCheck.Model.GetElement(physicalChannelVariant.AsrPath);
+                        GenTool_CsDataServerDomAsr.Iface.IIdentifiable element = this.ImportCheck.Model.GetElement(physicalChannel4.AsrPath);
 
-                        // The cast and pattern together only check for a physical channel in the
-                        // older model. Channels without a counterpart there are skipped without a
-                        // message.
-                        if (element as GenTool_CsDataServerDomAsr.Iface.IPhysicalChannel is GenTool_CsDataServerDomAsr.Iface.IPhysicalChannel physicalChannel3)
+                        // Only a physical channel in the older model is taken. Channels without a
+                        // counterpart there are skipped without a message.
+                        if (element is GenTool_CsDataServerDomAsr.Iface.IPhysicalChannel physicalChannel3)
                         {
                             // The older cluster becomes the owner, so the channel visitor can
                             // attach content under it.
                             IARObjectVisitor physicalChannelVisitor = new LinPhysicalChannelVisitor(this.ImportCheck, this.LinCluster3, physicalChannel3);
-                            physicalChannelVariant.Accept(physicalChannelVisitor);
+                            physicalChannel4.Accept(physicalChannelVisitor);
                         }
                     }
                 }

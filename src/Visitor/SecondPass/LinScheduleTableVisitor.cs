@@ -68,7 +68,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
                     {
                         ApplicationEntryVisitor applicationEntryVisitor = new ApplicationEntryVisitor(this.ImportCheck, null, null);
                         // The table is passed through a property rather than as the owner.
-                        applicationEntryVisitor.LinScheduletable3 = this.LinScheduleTable3;
+                        applicationEntryVisitor.LinScheduleTable3 = this.LinScheduleTable3;
                         applicationEntry.Accept(applicationEntryVisitor);
                     }
                 }

@@ -80,9 +80,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
 
                 // Receivers are only used to find a channel when the transmitter gave none; a
                 // connection with no resolvable node is skipped entirely in the second loop.
-                foreach (ILinTpNode_Ref dspath in lintpConnection.ReceiverList)
+                foreach (ILinTpNode_Ref receiverRef in lintpConnection.ReceiverList)
                 {
-                    ILinTpNode linTpNode = dspath.Object;
+                    ILinTpNode linTpNode = receiverRef.Object;
                     if (linTpNode.ConnectorSpecified)
                     {
                         ICommunicationConnector communicationConnector = linTpNode.Connector.Object;
@@ -171,9 +171,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
                     }
                 }
 
-                foreach (ILinTpNode_Ref dspath in LinTpConnection.ReceiverList)
+                foreach (ILinTpNode_Ref receiverRef in LinTpConnection.ReceiverList)
                 {
-                    ILinTpNode LinTpNode = dspath.Object;
+                    ILinTpNode LinTpNode = receiverRef.Object;
                     if (!m_nodesOnPhysicalChannel.ContainsKey(physicalChannel))
                     {
                         m_nodesOnPhysicalChannel.Add(physicalChannel, new Dictionary<String, int>());

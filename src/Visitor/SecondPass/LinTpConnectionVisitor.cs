@@ -17,7 +17,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
         public LinTpConnectionVisitor(ImportCheck importCheck, DSI.IARObject owner, DSI.ILinTpChannel element)
             : base(importCheck, owner, element)
         {
-            LinTpChannel3 = element as DSI.ILinTpChannel;
+            LinTpChannel3 = element;
         }
 
         public override void VisitLinTpConnection(ILinTpConnection obj)

@@ -26,7 +26,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
         public LinTpNodeVisitor(ImportCheck importCheck, DSI.IARObject owner, DSI.ILinTpNode element)
             : base(importCheck, owner, element)
         {
-            LinTpNode3 = element as DSI.ILinTpNode;
+            LinTpNode3 = element;
         }
 
         public override void VisitLinTpNode(GenTool_CsDataServerDomAsr4.Iface.ILinTpNode obj)

@@ -18,10 +18,10 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
 
         protected void VisitNmCluster(GenTool_CsDataServerDomAsr4.Iface.INmCluster obj)
         {
-            foreach (INmNode nmNodes in obj.NmNodeList)
+            foreach (INmNode nmNode in obj.NmNodeList)
             {
                 // Only CAN NM nodes that name a controller are visited. Other nodes are skipped.
-                if (nmNodes is ICanNmNode canNmNode && canNmNode.ControllerSpecified == true)
+                if (nmNode is ICanNmNode canNmNode && canNmNode.ControllerSpecified == true)
                 {
                     ICommunicationController commController = canNmNode.Controller.Object;
                     GenTool_CsDataServerDomAsr.Iface.IIdentifiable element = this.ImportCheck.Model.GetElement(commController.AsrPath);

@@ -14,7 +14,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
         public TpAddressVisitor(ImportCheck importCheck, DSI.IARObject owner, DSI.ITpAddress element)
             : base(importCheck, owner, element)
         {
-            TpAddress3 = element as DSI.ITpAddress;
+            TpAddress3 = element;
         }
 
         public override void VisitTpAddress(ITpAddress obj)
