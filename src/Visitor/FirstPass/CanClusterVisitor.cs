@@ -23,36 +23,36 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
         {
             VisitAbstractCanCluster(obj);
 
-            foreach (GenTool_CsDataServerDomAsr4.Iface.IARObject obj1 in obj.CanClusterVariantList)
+            foreach (GenTool_CsDataServerDomAsr4.Iface.IARObject variant in obj.CanClusterVariantList)
             {
-                GenTool_CsDataServerDomAsr4.Iface.ICanClusterConditional obj2 = 
-                             obj1 as GenTool_CsDataServerDomAsr4.Iface.ICanClusterConditional;
+                GenTool_CsDataServerDomAsr4.Iface.ICanClusterConditional canClusterConditional = 
+                             variant as GenTool_CsDataServerDomAsr4.Iface.ICanClusterConditional;
 
-                if (obj2 == null)
+                if (canClusterConditional == null)
                 {
                     continue;
                 }
 
-                if (obj2.ProtocolNameSpecified)
+                if (canClusterConditional.ProtocolNameSpecified)
                 {
                     CanCluster3.ProtocolNameSpecified = true;
-                    CanCluster3.ProtocolName = obj2.ProtocolName;
+                    CanCluster3.ProtocolName = canClusterConditional.ProtocolName;
                 }
 
-                if (obj2.ProtocolVersionSpecified)
+                if (canClusterConditional.ProtocolVersionSpecified)
                 {
                     CanCluster3.ProtocolVersionSpecified = true;
-                    CanCluster3.ProtocolVersion = obj2.ProtocolVersion;
+                    CanCluster3.ProtocolVersion = canClusterConditional.ProtocolVersion;
                 }
 
-                if (obj2.SpeedSpecified)
+                if (canClusterConditional.SpeedSpecified)
                 {
                     CanCluster3.SpeedSpecified = true;
                     // change to bit per second
-                    CanCluster3.Speed.UnsignedValue = obj2.Speed.UnsignedValue * 1000;
+                    CanCluster3.Speed.UnsignedValue = canClusterConditional.Speed.UnsignedValue * 1000;
                 }
 
-                foreach (GenTool_CsDataServerDomAsr4.Iface.IPhysicalChannel channel in obj2.PhysicalChannelList)
+                foreach (GenTool_CsDataServerDomAsr4.Iface.IPhysicalChannel channel in canClusterConditional.PhysicalChannelList)
                 {
                     GenTool_CsDataServerDomAsr.Iface.IPhysicalChannel physicalChannel = 
                                                 CanCluster3.AddNewPhysicalChannel();

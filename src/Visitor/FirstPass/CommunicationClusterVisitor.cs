@@ -13,7 +13,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
    internal abstract class CommunicationClusterVisitor : FibexElementVisitor
    {
        // Member of AUTOSAR DOM Interface wrapper     
-      private ICommunicationCluster3 abstractCanCluster3;
+      private ICommunicationCluster3 m_communicationCluster3;
 
       /// <summary>
       /// Constructor
@@ -23,7 +23,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
       {
          // The element is stored, but this class only forwards to the Fibex element step, with no
          // cluster-specific fields converted.
-         abstractCanCluster3 = element;
+         m_communicationCluster3 = element;
       }
 
       /// <summary>

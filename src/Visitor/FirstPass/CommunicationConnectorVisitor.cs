@@ -60,23 +60,23 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
          // Each port is tested against all three port kinds in turn. A port that matches none is
          // dropped without notice, and one that matched several would produce one AUTOSAR 3 port
          // per kind.
-         foreach (GenTool_CsDataServerDomAsr4.Iface.ICommConnectorPort obj4_ICommConnectorPort4 in obj.EcuCommPortInstanceList)
+         foreach (GenTool_CsDataServerDomAsr4.Iface.ICommConnectorPort commConnectorPort4 in obj.EcuCommPortInstanceList)
          {
-            GenTool_CsDataServerDomAsr4.Iface.IFramePort framePort4 = obj4_ICommConnectorPort4 as GenTool_CsDataServerDomAsr4.Iface.IFramePort;
+            GenTool_CsDataServerDomAsr4.Iface.IFramePort framePort4 = commConnectorPort4 as GenTool_CsDataServerDomAsr4.Iface.IFramePort;
             if (framePort4 != null)
             {
                var framePort3 = CommunicationConnector3.AddNewEcuCommPortInstanceAsFramePort();
                var framePortVisitor = new FramePortVisitor(ImportCheck, CommunicationConnector3, framePort3);
                framePort4.Accept(framePortVisitor);
             }
-            GenTool_CsDataServerDomAsr4.Iface.IIPduPort pduPort4 = obj4_ICommConnectorPort4 as GenTool_CsDataServerDomAsr4.Iface.IIPduPort;
+            GenTool_CsDataServerDomAsr4.Iface.IIPduPort pduPort4 = commConnectorPort4 as GenTool_CsDataServerDomAsr4.Iface.IIPduPort;
             if (pduPort4 != null)
             {
                var pduPort3 = CommunicationConnector3.AddNewEcuCommPortInstanceAsIPduPort();
                var pduPortVisitor = new IPduPortVisitor(ImportCheck, CommunicationConnector3, pduPort3);
                pduPort4.Accept(pduPortVisitor);
             }
-            GenTool_CsDataServerDomAsr4.Iface.IISignalPort signalPort4 = obj4_ICommConnectorPort4 as GenTool_CsDataServerDomAsr4.Iface.IISignalPort;
+            GenTool_CsDataServerDomAsr4.Iface.IISignalPort signalPort4 = commConnectorPort4 as GenTool_CsDataServerDomAsr4.Iface.IISignalPort;
             if (signalPort4 != null)
             {
                var signalPort3 = CommunicationConnector3.AddNewEcuCommPortInstanceAsSignalPort();

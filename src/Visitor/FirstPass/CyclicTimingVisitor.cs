@@ -51,10 +51,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                     {
                         // TimeOffset in the newer model is written to StartingTime in the older
                         // one.
-                        GenTool_CsDataServerDomAsr4.Iface.ITimeRangeType x4 = obj.TimeOffset;
                         GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor v4 = new TimeRangeTypeVisitor(
                             ImportCheck, CyclicTiming3, StartingTime3);
-                        x4.Accept(v4);
+                        obj.TimeOffset.Accept(v4);
                     }
                 }
             }
@@ -67,10 +66,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                     {
                         // TimePeriod in the newer model is written to RepeatingTime in the older
                         // one.
-                        GenTool_CsDataServerDomAsr4.Iface.ITimeRangeType x4 = obj.TimePeriod;
                         GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor v4 = new TimeRangeTypeVisitor(
                             ImportCheck, CyclicTiming3, RepeatingTime3);
-                        x4.Accept(v4);
+                        obj.TimePeriod.Accept(v4);
                     }
                 }
             }

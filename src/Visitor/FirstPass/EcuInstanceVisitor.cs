@@ -101,15 +101,15 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
             var canController = element as Asr4.ICanCommunicationController;
             if (canController != null)
             {
-               var newControllerList = this.EcuInstance3.AddNewCommControllerAsCanCommunicationController();
-               Asr4.IARObjectVisitor visitor = new CanCommunicationControllerVisitor(this.ImportCheck, this.EcuInstance3, newControllerList);
+               var newController = this.EcuInstance3.AddNewCommControllerAsCanCommunicationController();
+               Asr4.IARObjectVisitor visitor = new CanCommunicationControllerVisitor(this.ImportCheck, this.EcuInstance3, newController);
                canController.Accept(visitor);
             }
             var linMaster = element as Asr4.ILinMaster;
             if (linMaster != null)
             {
-               var newControllerList = this.EcuInstance3.AddNewCommControllerAsLinMaster();
-               Asr4.IARObjectVisitor visitor = new LinMasterVisitor(this.ImportCheck, this.EcuInstance3, newControllerList);
+               var newController = this.EcuInstance3.AddNewCommControllerAsLinMaster();
+               Asr4.IARObjectVisitor visitor = new LinMasterVisitor(this.ImportCheck, this.EcuInstance3, newController);
                linMaster.Accept(visitor);
             }
             var linSlave = element as Asr4.ILinSlave;
@@ -126,8 +126,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
             var flexrayController = element as Asr4.IFlexrayCommunicationController;
             if (flexrayController != null)
             {
-               var newControllerList = this.EcuInstance3.AddNewCommControllerAsFlexrayCommunicationController();
-               Asr4.IARObjectVisitor visitor = new FlexrayCommunicationControllerVisitor(this.ImportCheck, this.EcuInstance3, newControllerList);
+               var newController = this.EcuInstance3.AddNewCommControllerAsFlexrayCommunicationController();
+               Asr4.IARObjectVisitor visitor = new FlexrayCommunicationControllerVisitor(this.ImportCheck, this.EcuInstance3, newController);
                flexrayController.Accept(visitor);
             }
          }
@@ -136,8 +136,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
             var canConnector = element as Asr4.ICanCommunicationConnector;
             if (canConnector != null)
             {
-               var newConnectorList = this.EcuInstance3.AddNewConnectorAsCanCommunicationConnector();
-               Asr4.IARObjectVisitor visitor = new CanCommunicationConnectorVisitor(this.ImportCheck, this.EcuInstance3, newConnectorList);
+               var newConnector = this.EcuInstance3.AddNewConnectorAsCanCommunicationConnector();
+               Asr4.IARObjectVisitor visitor = new CanCommunicationConnectorVisitor(this.ImportCheck, this.EcuInstance3, newConnector);
                canConnector.Accept(visitor);
             }
             // Lin connectors are ignored for LIN slaves --------------------------------------+
@@ -148,16 +148,16 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                var linConnector = element as Asr4.ILinCommunicationConnector;                   // |
                if (linConnector != null)                                                        // |
                {                                                                                // |
-                  var newConnectorList = this.EcuInstance3.AddNewConnectorAsCommunicationConnector();
-                  Asr4.IARObjectVisitor visitor = new LinCommunicationConnectorVisitor(this.ImportCheck, this.EcuInstance3, newConnectorList);
+                  var newConnector = this.EcuInstance3.AddNewConnectorAsCommunicationConnector();
+                  Asr4.IARObjectVisitor visitor = new LinCommunicationConnectorVisitor(this.ImportCheck, this.EcuInstance3, newConnector);
                   linConnector.Accept(visitor);
                }                                                                                // |
             }                                                                                   // +
             var flexrayConnector = element as Asr4.IFlexrayCommunicationConnector;
             if (flexrayConnector != null)
             {
-               var newConnectorList = this.EcuInstance3.AddNewConnectorAsFlexRayCommunicationConnector();
-               Asr4.IARObjectVisitor visitor = new FlexrayCommunicationConnectorVisitor(this.ImportCheck, this.EcuInstance3, newConnectorList);
+               var newConnector = this.EcuInstance3.AddNewConnectorAsFlexRayCommunicationConnector();
+               Asr4.IARObjectVisitor visitor = new FlexrayCommunicationConnectorVisitor(this.ImportCheck, this.EcuInstance3, newConnector);
                flexrayConnector.Accept(visitor);
             }
          }

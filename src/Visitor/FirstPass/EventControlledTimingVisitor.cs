@@ -57,11 +57,10 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                 if (RepetitionPeriod3 != null)
                 {
                     {
-                        GenTool_CsDataServerDomAsr4.Iface.ITimeRangeType x4 = obj.RepetitionPeriod; 
                         // EventControlledTiming3 is passed as owner so that the nested visitor
                         // attaches to this timing object.
                         GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor v4 = new TimeRangeTypeVisitor(ImportCheck, EventControlledTiming3, RepetitionPeriod3);
-                        x4.Accept(v4); 
+                        obj.RepetitionPeriod.Accept(v4); 
                     }
                 }
             }

@@ -4,12 +4,12 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
 {
     internal sealed class FlexrayAbsolutelyScheduledTimingVisitor : ARObjectVisitor
     {
-        private GenTool_CsDataServerDomAsr.Iface.IAbsolutelyScheduledTiming m_absolutelyScheduleTiming3;
+        private GenTool_CsDataServerDomAsr.Iface.IAbsolutelyScheduledTiming m_absolutelyScheduledTiming3;
         
         private GenTool_CsDataServerDomAsr.Iface.IAbsolutelyScheduledTiming AbsolutelyScheduledTiming3
         {
-            get {return m_absolutelyScheduleTiming3;}
-            set {m_absolutelyScheduleTiming3 = value;}
+            get {return m_absolutelyScheduledTiming3;}
+            set {m_absolutelyScheduledTiming3 = value;}
         }
 
         public FlexrayAbsolutelyScheduledTimingVisitor(Vector.VelroNo.EcuExConverter.DataServer.Model.ImportCheck importCheck,

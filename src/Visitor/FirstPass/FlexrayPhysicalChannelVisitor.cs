@@ -67,14 +67,14 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
       	  {
             // Triggerings of any other kind are skipped; only FlexRay triggerings are created on
             // this channel.
-            Asr4.IFlexrayFrameTriggering varObj = aggregatedObj as Asr4.IFlexrayFrameTriggering;
-      	  	if (varObj != null)      	              	
+            Asr4.IFlexrayFrameTriggering flexrayFrameTriggering = aggregatedObj as Asr4.IFlexrayFrameTriggering;
+      	  	if (flexrayFrameTriggering != null)      	              	
       	  	{
       	      // The new triggering and its visitor are owned by the base channel object, not by
       	      // the FlexRay-typed property.
       	      IFlexrayFrameTriggering target = PhysicalChannel3.AddNewFrameTriggeringsAsFlexrayFrameTriggering();
       	      Asr4.IARObjectVisitor v = new FlexrayFrameTriggeringVisitor(ImportCheck, PhysicalChannel3, target);
-              varObj.Accept(v);
+              flexrayFrameTriggering.Accept(v);
             }
       	  }
                     

@@ -31,15 +31,15 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
          // null, are skipped without an error.
          foreach (Asr4.IPduTriggeringRefConditional item in obj.PduTriggeringList)
          {
-            var element = item.PduTriggering;
-            if (element != null)
+            var pduTriggeringRef = item.PduTriggering;
+            if (pduTriggeringRef != null)
             {
-               var container = element.Object;
-               if (container != null)
+               var pduTriggering = pduTriggeringRef.Object;
+               if (pduTriggering != null)
                {
                   // The path comes from the referenced object, not from a reference value as with
                   // the frame and frame port below.
-                  this.ImportCheck.AddReference(container.AsrPath, typeof(Asr3.IIPduTriggering), this.FrameTriggering3, obj);
+                  this.ImportCheck.AddReference(pduTriggering.AsrPath, typeof(Asr3.IIPduTriggering), this.FrameTriggering3, obj);
                }
             }
          }

@@ -52,9 +52,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
             {
                 // Each source mapping gets a new target mapping that its own visitor then fills
                 // in.
-                IFrameMapping io_o = this.Gateway3.AddNewFrameMapping();
+                IFrameMapping frameMapping3 = this.Gateway3.AddNewFrameMapping();
 
-                GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor frameMappingVisitor1 = new FrameMappingVisitor(this.ImportCheck, this.Gateway3, io_o);
+                GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor frameMappingVisitor1 = new FrameMappingVisitor(this.ImportCheck, this.Gateway3, frameMapping3);
 
                 frameMapping.Accept(frameMappingVisitor1);
             }
@@ -62,23 +62,23 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
             // IPduMappingList: optional, container
             foreach (GenTool_CsDataServerDomAsr4.Iface.IIPduMapping iPduMapping in obj.IPduMappingList)
             {
-                IIPduMapping io_o = this.Gateway3.AddNewIPduMapping();
+                IIPduMapping iPduMapping3 = this.Gateway3.AddNewIPduMapping();
 
-                GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor iPduMappingVisitor1 = new IPduMappingVisitor(this.ImportCheck, this.Gateway3, io_o);
+                GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor iPduMappingVisitor1 = new IPduMappingVisitor(this.ImportCheck, this.Gateway3, iPduMapping3);
 
                 iPduMapping.Accept(iPduMappingVisitor1);
             }
 
             // SignalMappingList: Optional, container
-            foreach (GenTool_CsDataServerDomAsr4.Iface.IISignalMapping newImp in obj.SignalMappingList)
+            foreach (GenTool_CsDataServerDomAsr4.Iface.IISignalMapping signalMapping in obj.SignalMappingList)
             {
                 // A mapping without a source or target is skipped.
-                if (!newImp.SourceSignalSpecified || !newImp.TargetSignalSpecified)
+                if (!signalMapping.SourceSignalSpecified || !signalMapping.TargetSignalSpecified)
                 {
                     continue;
                 }
-                GenTool_CsDataServerDomAsr4.Iface.IISignalTriggering sourceSignalTriggering = newImp.SourceSignal.Object;
-                GenTool_CsDataServerDomAsr4.Iface.IISignalTriggering targetSignalTriggering = newImp.TargetSignal.Object;
+                GenTool_CsDataServerDomAsr4.Iface.IISignalTriggering sourceSignalTriggering = signalMapping.SourceSignal.Object;
+                GenTool_CsDataServerDomAsr4.Iface.IISignalTriggering targetSignalTriggering = signalMapping.TargetSignal.Object;
                 // A reference that does not resolve to an object is skipped too.
                 if ((sourceSignalTriggering == null) || (targetSignalTriggering == null))
                 {
@@ -110,12 +110,12 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                             // same-named source signal gives no mapping.
                             if (targetSig.ShortName.Equals(sourceSig.ShortName))
                             {
-                                ISignalMapping3xNew io_o = this.Gateway3.AddNewSignalMapping3xNew();
+                                ISignalMapping3xNew memberSignalMapping3 = this.Gateway3.AddNewSignalMapping3xNew();
                                 StringBuilder sb = new StringBuilder();
                                 // The key is "group triggering name_member signal name", e.g.
                                 // "TrigA_Speed", hashed with the signal-triggering prefix below.
                                 sb.AppendFormat("{0}_{1}",
-                                    newImp.SourceSignal.Object.ShortName,
+                                    signalMapping.SourceSignal.Object.ShortName,
                                     refSource.Object.ShortName);
                                 StringBuilder sbRef = new StringBuilder();
                                 // The path is built as "channel path/hash" so it matches the path
@@ -124,21 +124,21 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                                             HashHelper.GetMd5Hash(sb.ToString(), NamingUtility.SignalTriggeringPrefix));
                                 this.ImportCheck.AddReference(sbRef.ToString(),
                                     typeof(IISignalTriggering),
-                                    io_o,
+                                    memberSignalMapping3,
                                     new ISignalMappingAssociationRole(ISignalMappingAssociationRoleEnum.eSourceSignal));
 
                                 sb = new StringBuilder();
                                 // The target key is built the same way on the target channel so
                                 // both ends resolve alike.
                                 sb.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0}_{1}",
-                                    newImp.TargetSignal.Object.ShortName,
+                                    signalMapping.TargetSignal.Object.ShortName,
                                     refTarget.Object.ShortName);
                                 sbRef = new StringBuilder();
                                 sbRef.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0}/{1}", targetChannel.AsrPath,
                                         HashHelper.GetMd5Hash(sb.ToString(), NamingUtility.SignalTriggeringPrefix));
                                 this.ImportCheck.AddReference(sbRef.ToString(),
                                     typeof(IISignalTriggering),
-                                    io_o,
+                                    memberSignalMapping3,
                                     new ISignalMappingAssociationRole(ISignalMappingAssociationRoleEnum.eTargetSignal));
 
                             }
@@ -151,10 +151,10 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
 
                 // A plain signal mapping keeps the source and target refs as they are and resolves
                 // them later by path.
-                ISignalMapping3xNew io_o2 = this.Gateway3.AddNewSignalMapping3xNew();
-                this.ImportCheck.AddReference(((GenTool_CsDataServerDomAsr4.Iface.IARRef)newImp.SourceSignal).Value, typeof(IISignalTriggering), io_o2,
+                ISignalMapping3xNew signalMapping3 = this.Gateway3.AddNewSignalMapping3xNew();
+                this.ImportCheck.AddReference(signalMapping.SourceSignal.Value, typeof(IISignalTriggering), signalMapping3,
                     new ISignalMappingAssociationRole(ISignalMappingAssociationRoleEnum.eSourceSignal));
-                this.ImportCheck.AddReference(((GenTool_CsDataServerDomAsr4.Iface.IARRef)newImp.TargetSignal).Value, typeof(IISignalTriggering), io_o2,
+                this.ImportCheck.AddReference(signalMapping.TargetSignal.Value, typeof(IISignalTriggering), signalMapping3,
                     new ISignalMappingAssociationRole(ISignalMappingAssociationRoleEnum.eTargetSignal));
             }
         }

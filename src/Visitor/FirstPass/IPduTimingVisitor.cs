@@ -49,9 +49,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                 {
                     // The reference is typed as the general IARObject interface, so Accept
                     // dispatches to whichever Visit method the concrete declaration implements.
-                    GenTool_CsDataServerDomAsr4.Iface.IARObject x4 = obj.TransmissionModeDeclaration; 
                     GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor v4 = new TransmissionModeDeclarationVisitor(ImportCheck, IPduTiming3, TransmissionModeDeclaration3); 
-                    x4.Accept(v4); 
+                    obj.TransmissionModeDeclaration.Accept(v4); 
                 }
             }
             #endregion TransmissionModeDeclaration

@@ -70,14 +70,14 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                     R4Sys.IISignalIPduRefConditional g = r as R4Sys.IISignalIPduRefConditional;
                     if (g != null)
                     {
-                        R4Sys.IISignalIPdu_Ref r4Sys_sisignalpdu_ref = g.ISignalIPdu;
-                        if (r4Sys_sisignalpdu_ref != null)
+                        R4Sys.IISignalIPdu_Ref iSignalIPduRef = g.ISignalIPdu;
+                        if (iSignalIPduRef != null)
                         {
-                            R4Sys.IISignalIPdu obj_ISignalIPdu_Reference = r4Sys_sisignalpdu_ref.Object;
+                            R4Sys.IISignalIPdu iSignalIPdu4 = iSignalIPduRef.Object;
 
                             // The path text is recorded along with the resolved R4 object, which
                             // is null when the path is not in the file.
-                            ImportCheck.AddReference(r4Sys_sisignalpdu_ref.Value, typeof(ISignalIPdu), PduGroup3, obj_ISignalIPdu_Reference);
+                            ImportCheck.AddReference(iSignalIPduRef.Value, typeof(ISignalIPdu), PduGroup3, iSignalIPdu4);
                         }
                     }
                 }

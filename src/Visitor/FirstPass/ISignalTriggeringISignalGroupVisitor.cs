@@ -67,13 +67,13 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
 
             foreach (Asr4.IISignal_Ref reference in signalGroup.ISignalList)
             {
-                Asr4.IISignal value = reference.Object;
+                Asr4.IISignal signal4 = reference.Object;
 
                 // disassemble shortname of ISiganlGroup and attach Signal_ISignalRef for each ISignal
                 IISignalTriggering isignalTriggering = PhysicalChannel3.AddNewISignalTriggering();
                 StringBuilder shortName = new StringBuilder();
                 // Example: triggering "T1" with member "S2" gives the key "T1_S2".
-                shortName.AppendFormat("{0}_{1}", obj.ShortName, value.ShortName);
+                shortName.AppendFormat("{0}_{1}", obj.ShortName, signal4.ShortName);
 
                 // unique generated shortname
                 try
@@ -96,7 +96,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                 ImportCheck.AddReferrable(isignalTriggering, isignalTriggering.AsrPath);
                 // The source triggering is passed along, which ties the resolved reference back to
                 // its origin.
-                ImportCheck.AddReference(value.AsrPath, typeof(IISignal), isignalTriggering, obj);
+                ImportCheck.AddReference(signal4.AsrPath, typeof(IISignal), isignalTriggering, obj);
 
                 // Every port of the group triggering is copied to each member triggering.
                 foreach (Asr4.IISignalPort_Ref signalPort in obj.ISignalPortList)

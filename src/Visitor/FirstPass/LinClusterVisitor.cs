@@ -86,11 +86,11 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
 		  			// type.
 		  			LinCluster3.Speed.UnsignedValue = varObj.Speed.UnsignedValue * 1000;
 		  		}
-		  		foreach(Asr4.IPhysicalChannel aggregatedObjects in varObj.PhysicalChannelList)
+		  		foreach(Asr4.IPhysicalChannel physicalChannel4 in varObj.PhysicalChannelList)
 		  		{
       	      		IPhysicalChannel target = LinCluster3.AddNewPhysicalChannel();
       	      		Asr4.IARObjectVisitor v = new LinPhysicalChannelVisitor(ImportCheck, LinCluster3, target);
-              		aggregatedObjects.Accept(v);
+              		physicalChannel4.Accept(v);
           		}
             }
       	  }

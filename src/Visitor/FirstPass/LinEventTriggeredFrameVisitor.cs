@@ -63,11 +63,11 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
           
           
           // references
-          foreach (Asr4.ILinUnconditionalFrame_Ref aggregatedObj in obj.LinUnconditionalFrameList)
+          foreach (Asr4.ILinUnconditionalFrame_Ref unconditionalFrameRef in obj.LinUnconditionalFrameList)
           {
           	// Each referenced unconditional frame is registered against the base frame, to be
           	// resolved in a later pass.
-          	ImportCheck.AddReference(aggregatedObj.Value, typeof(IFrame), Frame3);
+          	ImportCheck.AddReference(unconditionalFrameRef.Value, typeof(IFrame), Frame3);
           }
           SubstitutionFrame3.SubstitutionTypeSpecified = true;  
           SubstitutionFrame3.SubstitutionType = SubstitutionType.NOMINAL;

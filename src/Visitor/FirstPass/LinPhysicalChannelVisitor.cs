@@ -28,20 +28,20 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
             // Base channel data is copied before the triggerings so the new triggerings join a
             // channel that is already filled in.
             this.VisitPhysicalChannel(obj);
-            foreach (GenTool_CsDataServerDomAsr4.Iface.IFrameTriggering i in obj.FrameTriggeringList)
+            foreach (GenTool_CsDataServerDomAsr4.Iface.IFrameTriggering frameTriggering4 in obj.FrameTriggeringList)
             {
                 // Only LIN frame triggerings are copied; any other triggering kind in the list is
                 // skipped and gets no target object.
-                GenTool_CsDataServerDomAsr4.Iface.ILinFrameTriggering i1 = i as GenTool_CsDataServerDomAsr4.Iface.ILinFrameTriggering;
-                if (i1 != null)
+                GenTool_CsDataServerDomAsr4.Iface.ILinFrameTriggering linFrameTriggering4 = frameTriggering4 as GenTool_CsDataServerDomAsr4.Iface.ILinFrameTriggering;
+                if (linFrameTriggering4 != null)
                 {
                     // A new target triggering is created on the channel for every LIN source
                     // triggering, so duplicates in the source give duplicates in the target.
-                    GenTool_CsDataServerDomAsr.Iface.ILinFrameTriggering io_o = this.PhysicalChannel3.AddNewFrameTriggeringsAsLinFrameTriggering();
+                    GenTool_CsDataServerDomAsr.Iface.ILinFrameTriggering linFrameTriggering3 = this.PhysicalChannel3.AddNewFrameTriggeringsAsLinFrameTriggering();
 
-                    GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor arObjectVisitor = new LinFrameTriggeringVisitor(this.ImportCheck, this.PhysicalChannel3, io_o);
+                    GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor arObjectVisitor = new LinFrameTriggeringVisitor(this.ImportCheck, this.PhysicalChannel3, linFrameTriggering3);
 
-                    i1.Accept(arObjectVisitor);
+                    linFrameTriggering4.Accept(arObjectVisitor);
                 }
             }
         }

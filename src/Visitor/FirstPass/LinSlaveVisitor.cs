@@ -69,11 +69,11 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                     this.LinSlave3.LinErrorResponseSpecified = true;
                     // The visitor below fills this existing error-response object; if the target
                     // returns none, the flag stays set but no content is copied.
-                    ILinErrorResponse io_o = this.LinSlave3.LinErrorResponse;
+                    ILinErrorResponse linErrorResponse3 = this.LinSlave3.LinErrorResponse;
 
-                    if (io_o != null)
+                    if (linErrorResponse3 != null)
                     {
-                        GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor arObjectVisitor = new LinErrorResponseVisitor(this.ImportCheck, this.LinSlave3, io_o);
+                        GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor arObjectVisitor = new LinErrorResponseVisitor(this.ImportCheck, this.LinSlave3, linErrorResponse3);
 
                         linSlaveConditional.LinErrorResponse.Accept(arObjectVisitor);
 

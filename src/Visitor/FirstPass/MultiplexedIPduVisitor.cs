@@ -17,8 +17,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
 
         private IMultiplexedIPdu MultiplexedIPdu3
         {
-            set { m_mulitplexedIpdu3 = value; }
-            get { return m_mulitplexedIpdu3; }
+            set { m_multiplexedIPdu3 = value; }
+            get { return m_multiplexedIPdu3; }
         }
 
         #endregion
@@ -167,7 +167,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
 
         #region private members
 
-        private IMultiplexedIPdu m_mulitplexedIpdu3;
+        private IMultiplexedIPdu m_multiplexedIPdu3;
 
 
         #endregion

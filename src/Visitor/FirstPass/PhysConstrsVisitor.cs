@@ -63,15 +63,15 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
             {
                 // Each limit gets its own visitor, so a value from one side never leaks into the
                 // other.
-                LimitVisitor limitVisitor = new LimitVisitor(ImportCheck, null, null);
-                ((Asr4.IARObject)obj.UpperLimit).Accept(limitVisitor);
-                upperLimit = limitVisitor.Value;
+                LimitVisitor upperLimitVisitor = new LimitVisitor(ImportCheck, null, null);
+                ((Asr4.IARObject)obj.UpperLimit).Accept(upperLimitVisitor);
+                upperLimit = upperLimitVisitor.Value;
             }
             if (obj.LowerLimitSpecified)
             {
-                LimitVisitor limitVisitor1 = new LimitVisitor(ImportCheck, null, null);
-                ((Asr4.IARObject)obj.LowerLimit).Accept(limitVisitor1);
-                lowerLimit = limitVisitor1.Value;
+                LimitVisitor lowerLimitVisitor = new LimitVisitor(ImportCheck, null, null);
+                ((Asr4.IARObject)obj.LowerLimit).Accept(lowerLimitVisitor);
+                lowerLimit = lowerLimitVisitor.Value;
             }
 
             Model.DataConstr dataconstr = new Model.DataConstr();

@@ -53,22 +53,22 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
 
          // Every AUTOSAR 4 mapping gets a fresh AUTOSAR 3 mapping, so the source order and count
          // are kept, duplicates included.
-         foreach (IISignalToIPduMapping4 obj4_iSignalToIPduMapping4 in obj.ISignalToPduMappingList)
+         foreach (IISignalToIPduMapping4 mapping4 in obj.ISignalToPduMappingList)
          {
-            var obj3_iSignalToIPduMapping3 = SignalIPdu3.AddNewSignalToPduMapping();
-            var visitor_iSignalToIPduMappingVisitor = new ISignalToIPduMappingVisitor(ImportCheck, SignalIPdu3, obj3_iSignalToIPduMapping3);
-            obj4_iSignalToIPduMapping4.Accept(visitor_iSignalToIPduMappingVisitor);
+            var mapping3 = SignalIPdu3.AddNewSignalToPduMapping();
+            var mappingVisitor = new ISignalToIPduMappingVisitor(ImportCheck, SignalIPdu3, mapping3);
+            mapping4.Accept(mappingVisitor);
          }
 
          // AUTOSAR 3 holds only one timing specification. Each source entry is written into that
          // same object, so later entries overwrite earlier ones, and a null target ends the loop.
-         foreach (IIPduTiming4 obj4_iPduTimingSpecification4 in obj.IPduTimingSpecificationList)
+         foreach (IIPduTiming4 timing4 in obj.IPduTimingSpecificationList)
          {
             SignalIPdu3.IPduTimingSpecificationSpecified = true;
-            var obj3_iPduTimingSpecification3 = SignalIPdu3.IPduTimingSpecification;
-            if (obj3_iPduTimingSpecification3 == null) break;
-            var visitor_iPduTimingVisitor = new IPduTimingVisitor(ImportCheck, SignalIPdu3, obj3_iPduTimingSpecification3);
-            obj4_iPduTimingSpecification4.Accept(visitor_iPduTimingVisitor);
+            var timing3 = SignalIPdu3.IPduTimingSpecification;
+            if (timing3 == null) break;
+            var timingVisitor = new IPduTimingVisitor(ImportCheck, SignalIPdu3, timing3);
+            timing4.Accept(timingVisitor);
          }
 
          if (obj.UnusedBitPatternSpecified)

@@ -40,9 +40,9 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
 
             // References are registered by path only; duplicates in the list are registered once
             // per entry.
-            foreach (R4Sys.ISystemSignal_Ref r4Sys_syssign_ref in obj.SystemSignalList)
+            foreach (R4Sys.ISystemSignal_Ref systemSignalRef in obj.SystemSignalList)
             {
-                ImportCheck.AddReference(r4Sys_syssign_ref.Value, typeof(ISystemSignal), SystemSignalGroup3);
+                ImportCheck.AddReference(systemSignalRef.Value, typeof(ISystemSignal), SystemSignalGroup3);
             }
         }
 

@@ -54,8 +54,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
          {
             // Admin data is visited with this visitor's own owner, not the signal, as its parent,
             // while the signal is the target the data is written into.
-            IARObjectVisitor4 visitor_adminDataVisitor = new AdminDataVisitor(ImportCheck, Owner, SystemSignal3);
-            obj.AdminData.Accept(visitor_adminDataVisitor);
+            IARObjectVisitor4 adminDataVisitor = new AdminDataVisitor(ImportCheck, Owner, SystemSignal3);
+            obj.AdminData.Accept(adminDataVisitor);
          }
       }
    }

@@ -46,8 +46,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                 // Tolerance is a choice, so at most one of the two casts below succeeds. A
                 // tolerance of any other type is left unconverted, although ToleranceSpecified is
                 // true.
-                GenTool_CsDataServerDomAsr4.Iface.IAbsoluteTolerance obj_r1 = obj.Tolerance as GenTool_CsDataServerDomAsr4.Iface.IAbsoluteTolerance;
-                if (obj_r1 != null)
+                GenTool_CsDataServerDomAsr4.Iface.IAbsoluteTolerance absoluteTolerance4 = obj.Tolerance as GenTool_CsDataServerDomAsr4.Iface.IAbsoluteTolerance;
+                if (absoluteTolerance4 != null)
                 {
                     // V3: EcuExConverter.DataServer.Internal.Model.TimeRangeType
                     Iface.IAbsoluteTolerance AbsoluteTolerance3 = TimeRangeType3.NewToleranceAsAbsoluteTolerance();
@@ -57,20 +57,20 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                     if (AbsoluteTolerance3 != null)
                     {
                         GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor v2 = new AbsoluteToleranceVisitor(ImportCheck, TimeRangeType3, AbsoluteTolerance3);
-                        obj_r1.Accept(v2);
+                        absoluteTolerance4.Accept(v2);
                     }
                 }
                 // This check is not an else branch, but the choice allows only one type, so only
                 // one target tolerance is created.
-                GenTool_CsDataServerDomAsr4.Iface.IRelativeTolerance obj_r2 = obj.Tolerance as GenTool_CsDataServerDomAsr4.Iface.IRelativeTolerance;
-                if (obj_r2 != null)
+                GenTool_CsDataServerDomAsr4.Iface.IRelativeTolerance relativeTolerance4 = obj.Tolerance as GenTool_CsDataServerDomAsr4.Iface.IRelativeTolerance;
+                if (relativeTolerance4 != null)
                 {
                     // V3: EcuExConverter.DataServer.Internal.Model.TimeRangeType
                     Iface.IRelativeTolerance RelativeTolerance3 = TimeRangeType3.NewToleranceAsRelativeTolerance();
                     if (RelativeTolerance3 != null)
                     {
                         GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor v2 = new RelativeToleranceVisitor(ImportCheck, TimeRangeType3, RelativeTolerance3);
-                        obj_r2.Accept(v2);
+                        relativeTolerance4.Accept(v2);
                     }
                 }
             }

@@ -52,16 +52,16 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                         {
                             StringBuilder signalTriggeringStringBuilder = new StringBuilder();
                             signalTriggeringStringBuilder.AppendFormat("{0}_{1}", iSignalTriggering.ShortName, iSignalRef.Object.ShortName);
-                            StringBuilder signalGroupStringBuilder = new StringBuilder();
+                            StringBuilder signalTriggeringPathBuilder = new StringBuilder();
                             // Each member signal of the group gets its own triggering path: the
                             // channel path, then an MD5-based name built from
                             // "<triggeringName>_<signalName>". This must produce the same string
                             // that ISignalTriggeringISignalGroupVisitor uses when it creates those
                             // triggerings, or the recorded reference will not resolve.
-                            signalGroupStringBuilder.AppendFormat("{0}/{1}", physicalChannel.AsrPath, signalTriggeringStringBuilder.ToString().GetMd5Hash(NamingUtility.SignalTriggeringPrefix));
+                            signalTriggeringPathBuilder.AppendFormat("{0}/{1}", physicalChannel.AsrPath, signalTriggeringStringBuilder.ToString().GetMd5Hash(NamingUtility.SignalTriggeringPrefix));
                             // These references are only recorded here. They are resolved in a
                             // later pass, once the signal triggerings exist in the target model.
-                            ImportCheck.AddReference(signalGroupStringBuilder.ToString(), typeof(Asr3.IISignalTriggering), PduTriggering3, obj);
+                            ImportCheck.AddReference(signalTriggeringPathBuilder.ToString(), typeof(Asr3.IISignalTriggering), PduTriggering3, obj);
                         }
                     }
                     else
@@ -182,7 +182,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                     if (evalReferrable is IEcuInstance)
                     {
                         IEcuInstance ecuInstance = evalReferrable as IEcuInstance;
-                        bool isEcuInstance = false;
+                        bool hasLinSlave = false;
                         // If the owning ECU has at least one LIN slave controller, the whole ECU's
                         // connectors are left out of this channel, whatever the controller kind of
                         // the connector itself. One slave is enough to exclude it, which is why
@@ -191,12 +191,12 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                         {
                             if(iCommunicationController is ILinSlave)
                             {
-                                isEcuInstance = true;
+                                hasLinSlave = true;
                                 break;
                             }
                         }
 
-                        if (isEcuInstance == false)
+                        if (hasLinSlave == false)
                         {
                             // This overload passes no source object, unlike the triggering
                             // references above.
