@@ -306,9 +306,8 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         /// <returns>The package </returns>
         internal IARPackage GetPackageOfElement(IPackageableElement packageableElement)
         {
-            // The parent is cast directly, so the argument must also be an IARObject; a parent
-            // that is not a package gives null.
-            IARPackage package = ((IARObject)packageableElement).Parent as IARPackage;
+            // A parent that is not a package gives null.
+            IARPackage package = packageableElement.Parent as IARPackage;
             return package;
         }
 

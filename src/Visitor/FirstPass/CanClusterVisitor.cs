@@ -58,7 +58,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                                                 CanCluster3.AddNewPhysicalChannel();
                     GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor visitor = 
                       new CanPhysicalChannelVisitor(ImportCheck, CanCluster3, physicalChannel);
-                    ((GenTool_CsDataServerDomAsr4.Iface.IARObject)channel).Accept(visitor);
+                    channel.Accept(visitor);
                 }
 
             }

@@ -60,7 +60,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                 // Owner and element are null because the nested visitor only reads the limits and
                 // writes into ImportCheck's model.
                 Asr4.IARObjectVisitor visitor = new PhysConstrsVisitor(ImportCheck, null, null, DataConstr4);
-                ((Asr4.IARObject)obj.PhysConstrs).Accept(visitor);
+                obj.PhysConstrs.Accept(visitor);
             }
         }
         #endregion

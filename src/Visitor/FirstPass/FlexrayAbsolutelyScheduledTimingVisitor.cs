@@ -45,7 +45,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                     {
                         GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor visitor = new CycleCounterVisitor(
                                  ImportCheck, AbsolutelyScheduledTiming3, copy);
-                      ((GenTool_CsDataServerDomAsr4.Iface.IARObject)cycleCounter).Accept(visitor);
+                      cycleCounter.Accept(visitor);
                     }
                 }
                 if(cycleRepetition != null)
@@ -56,7 +56,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                     {
                         GenTool_CsDataServerDomAsr4.Iface.IARObjectVisitor visitor = new CycleRepetitionVisitor(
                                    ImportCheck, AbsolutelyScheduledTiming3, copy);
-                      ((GenTool_CsDataServerDomAsr4.Iface.IARObject)cycleRepetition).Accept(visitor);
+                      cycleRepetition.Accept(visitor);
                     }
                 }
             }

@@ -64,13 +64,13 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                 // Each limit gets its own visitor, so a value from one side never leaks into the
                 // other.
                 LimitVisitor upperLimitVisitor = new LimitVisitor(ImportCheck, null, null);
-                ((Asr4.IARObject)obj.UpperLimit).Accept(upperLimitVisitor);
+                obj.UpperLimit.Accept(upperLimitVisitor);
                 upperLimit = upperLimitVisitor.Value;
             }
             if (obj.LowerLimitSpecified)
             {
                 LimitVisitor lowerLimitVisitor = new LimitVisitor(ImportCheck, null, null);
-                ((Asr4.IARObject)obj.LowerLimit).Accept(lowerLimitVisitor);
+                obj.LowerLimit.Accept(lowerLimitVisitor);
                 lowerLimit = lowerLimitVisitor.Value;
             }
 

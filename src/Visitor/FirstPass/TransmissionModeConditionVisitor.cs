@@ -229,7 +229,7 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.FirstPass
                 // Only the reference path is recorded here. It is resolved to the
                 // signal-to-PDU mapping later, once every target object exists, and
                 // TransmissionModeCondition3 is given as the object that owns the reference.
-                ImportCheck.AddReference(obj.ISignalInIPdu.Value, typeof(Iface.IISignalToIPduMapping), (Iface.IARObject)TransmissionModeCondition3);
+                ImportCheck.AddReference(obj.ISignalInIPdu.Value, typeof(Iface.IISignalToIPduMapping), TransmissionModeCondition3);
             }
             #endregion
         }
