@@ -71,10 +71,6 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         /// </summary>
         private Dictionary<string, IEcuInstance> m_linSlaves;
         /// <summary>
-        /// List of Can TP Addressses.
-        /// </summary>
-        private Dictionary<string, Asr4.ICanTpAddress> m_canTpAddresses;
-        /// <summary>
         /// The system signals that already got a data type, by path.
         /// </summary>
         private Dictionary<string, int> m_dataTypeCache;
@@ -95,7 +91,6 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
             m_nmPdus = new Dictionary<string, INmPdu>();
             m_dataConstraints = new Dictionary<string, DataConstr>();
             m_linSlaves = new Dictionary<string, IEcuInstance>();
-            m_canTpAddresses = new Dictionary<string, Asr4.ICanTpAddress>();
             m_systemSignalToISignal = new Dictionary<ISystemSignal, List<Asr4.IISignal>>();
             m_dataTypeCache = new Dictionary<string, int>();
         }
@@ -375,39 +370,6 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
             {
                 m_linSlaves = value;
             }
-        }
-
-        /// <summary>
-        /// Adds a can tp address; a duplicate address is reported as error.
-        /// </summary>
-        public void AddCanTpAddress(Asr4.ICanTpAddress address)
-        {
-            // Unlike the other Add methods, a duplicate path here does not throw; it is reported
-            // to the error store and the first address is kept.
-            if (m_canTpAddresses.ContainsKey(address.AsrPath))
-            {
-                StringBuilder sb = new StringBuilder();
-                sb.AppendFormat("Duplicate CanTpAddress detected");
-                Vector.VelroNo.PA.EEC.ErrorHandling.ErrorRecordStore.Instance.AddItem(
-                    Vector.VelroNo.PA.EEC.ErrorHandling.ErrorRecordItemFactory.Error(
-                    Vector.VelroNo.PA.EEC.ErrorHandling.ErrorId.DataServer_100113, sb.ToString(), address));
-            }
-            else
-            {
-                m_canTpAddresses.Add(address.AsrPath, address);
-            }
-        }
-
-        /// <summary>
-        /// Determines whether this instance contains the specified address.
-        /// </summary>
-        /// <param name="address">The address which has to be checked if available.</param>
-        /// <returns>True if this instance already contains the address, faflse otherwise.</returns>
-        public bool Contains(Asr4.ICanTpAddress address)
-        {
-            // Checks by path only, so a different address object with the same path also counts as
-            // contained.
-            return m_canTpAddresses.ContainsKey(address.AsrPath);
         }
         #endregion
     }

@@ -262,12 +262,13 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Model
         {
             // A second element under the same path is rejected and reported, and the first
             // registration stays in place; the same element registered again is not reported.
-            if (Model.Referrables.ContainsKey(referrableName))
+            IIdentifiable registered;
+            if (Model.Referrables.TryGetValue(referrableName, out registered))
             {
-                StringBuilder message = new StringBuilder();
-                message.AppendFormat("Item {0} was already processed", referrableName);
-                if (Model.Referrables[referrableName] != element)
+                if (registered != element)
                 {
+                    StringBuilder message = new StringBuilder();
+                    message.AppendFormat("Item {0} was already processed", referrableName);
                     ErrorRecordStore.Instance.AddItem(ErrorRecordItemFactory.Error(ErrorId.Ecuc_EIT_WriterGeneratorTask_0000, message.ToString(), null));
                 }
                 return false;

@@ -247,14 +247,10 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
       if (canTpNode.TpAddressSpecified)
       {
         ICanTpAddress tpadress = canTpNode.TpAddress.Object;
-        // The model tracks source addresses it has already converted, and an address shared by
-        // several nodes becomes one TP address on each physical channel it is used on.
+        // An address shared by several nodes becomes one TP address on each physical channel it
+        // is used on.
         if (ImportCheck.Model.GetElement(string.Format("{0}/{1}", physicalChannel.AsrPath, tpadress.ShortName)) == null)
         {
-          if (!ImportCheck.Model.Contains(tpadress))
-          {
-            ImportCheck.Model.AddCanTpAddress(tpadress);
-          }
           GenTool_CsDataServerDomAsr.Iface.ITpAddress dsAdress = physicalChannel.AddNewTpAddress();
           dsAdress.ShortName = tpadress.ShortName;
           // The address must be registered as referrable before the visitor fills it in, so that

@@ -158,27 +158,19 @@ namespace Vector.VelroNo.EcuExConverter.DataServer.Visitor.SecondPass
       {
         CanTpConnectionChannel3.MulticastAddressing = true;
         ICanTpAddress mc = obj.Multicast.Object;
-        // This is the same check used for node addresses, so a multicast address that is also a
-        // node address is created only once on each physical channel.
-        if (ImportCheck.Model.GetElement(string.Format("{0}/{1}", (Owner as GenTool_CsDataServerDomAsr.Iface.IIdentifiable)?.AsrPath, mc.ShortName)) == null)
+        // The address is created only when the owner is a physical channel, and with the same
+        // check used for node addresses, so a multicast address that is also a node address is
+        // created only once on each physical channel.
+        GenTool_CsDataServerDomAsr.Iface.IPhysicalChannel physChannel = Owner as GenTool_CsDataServerDomAsr.Iface.IPhysicalChannel;
+        if (physChannel != null && ImportCheck.Model.GetElement(string.Format("{0}/{1}", physChannel.AsrPath, mc.ShortName)) == null)
         {
-          if (!ImportCheck.Model.Contains(mc))
-          {
-            ImportCheck.Model.AddCanTpAddress(mc);
-          }
-          // The address is created only when the owner is a physical channel; otherwise it is
-          // marked as converted but never built.
-          GenTool_CsDataServerDomAsr.Iface.IPhysicalChannel physChannel = Owner as GenTool_CsDataServerDomAsr.Iface.IPhysicalChannel;
-          if (physChannel != null)
-          {
-            GenTool_CsDataServerDomAsr.Iface.ITpAddress tpA = physChannel.AddNewTpAddress();
-            tpA.ShortName = mc.ShortName;
+          GenTool_CsDataServerDomAsr.Iface.ITpAddress tpA = physChannel.AddNewTpAddress();
+          tpA.ShortName = mc.ShortName;
 
-            ImportCheck.AddReferrable(tpA, tpA.AsrPath);
+          ImportCheck.AddReferrable(tpA, tpA.AsrPath);
 
-            IARObjectVisitor mcVisitor = new CanTpAddressVisitor(ImportCheck, physChannel, tpA);
-            mc.Accept(mcVisitor);
-          }
+          IARObjectVisitor mcVisitor = new CanTpAddressVisitor(ImportCheck, physChannel, tpA);
+          mc.Accept(mcVisitor);
         }
       }
       else
